@@ -161,25 +161,25 @@ namespace Topaz_Setting_Tool
           // Images are loaded from an Images folder beside the executable. CodeBase gives the
           // assembly's location, and GetDirectoryName strips the file name so the relative paths
           // can be appended.
-          path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+          path = System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 
           // Every divider and toggle bitmap must exist under that folder. A missing file makes the
           // Bitmap constructor throw before any registry value is read.
-          chiakhoang1.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-          chiakhoang2.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-          chiakhoang3.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-          chiakhoang4.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-          chiakhoang7.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-          chiakhoang8.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-          chiakhoang9.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-          bt1bat.Image = new Bitmap(path + @"\Images\on1.png");
-          bt2bat.Image = new Bitmap(path + @"\Images\on1.png");
-          bt3bat.Image = new Bitmap(path + @"\Images\on1.png");
-          bt4bat.Image = new Bitmap(path + @"\Images\on1.png");
-          bt1tat.Image = new Bitmap(path + @"\Images\off1.png");
-          bt2tat.Image = new Bitmap(path + @"\Images\off1.png");
-          bt3tat.Image = new Bitmap(path + @"\Images\off1.png");
-          bt4tat.Image = new Bitmap(path + @"\Images\off1.png");
+          chiakhoang1.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+          chiakhoang2.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+          chiakhoang3.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+          chiakhoang4.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+          chiakhoang7.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+          chiakhoang8.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+          chiakhoang9.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+          bt1bat.Image = new Bitmap(path + @"/Images/on1.png");
+          bt2bat.Image = new Bitmap(path + @"/Images/on1.png");
+          bt3bat.Image = new Bitmap(path + @"/Images/on1.png");
+          bt4bat.Image = new Bitmap(path + @"/Images/on1.png");
+          bt1tat.Image = new Bitmap(path + @"/Images/off1.png");
+          bt2tat.Image = new Bitmap(path + @"/Images/off1.png");
+          bt3tat.Image = new Bitmap(path + @"/Images/off1.png");
+          bt4tat.Image = new Bitmap(path + @"/Images/off1.png");
 
          
          //obex bat
@@ -188,7 +188,7 @@ namespace Topaz_Setting_Tool
             // Each on/off row has two pictures: "bat" is the on image and "tat" the off image.
             // Exactly one of them must end up visible, because the designer starts both hidden.
             // Every branch and the catch below set one visible and the other hidden.
-            RegistryKey RegKey_Status = Registry.CurrentUser.OpenSubKey(@"\Software\Microsoft\Obex");
+            RegistryKey RegKey_Status = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Obex");
             // The value is compared as text. A DWORD written by the click handlers reads back as
             // "1" or "0". If the key or value is absent, the resulting exception falls into the
             // catch, so the row shows off.
@@ -222,7 +222,7 @@ namespace Topaz_Setting_Tool
          {
             // The A2DP\Settings key is read by three sections: joint stereo, bitpool and sample
             // rate. Each opens it separately, so a failure in one leaves the others unaffected.
-            RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP\Settings");
+            RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings");
             UseJointStereo=RegKey.GetValue("UseJointStereo").ToString();
             if (UseJointStereo == @"1")
             {
@@ -252,7 +252,7 @@ namespace Topaz_Setting_Tool
             // This section and the next both read a value named PowerSave, but from different
             // keys. PowerSave feeds the "Audio Gateway Service" row and PowerSave1 feeds the
             // "Audio Gateway Power Save" row.
-            RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Services\BTAGSVC");
+            RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Services\BTAGSVC");
             PowerSave=RegKey.GetValue("PowerSave").ToString();
             if (PowerSave == @"1")
             {
@@ -277,7 +277,7 @@ namespace Topaz_Setting_Tool
          //audio gateway power save
          try
          {
-            RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\AudioGateway");
+            RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\AudioGateway");
             PowerSave1=RegKey.GetValue("PowerSave").ToString();
             if (PowerSave1 == @"1")
             {
@@ -301,7 +301,7 @@ namespace Topaz_Setting_Tool
          //BITPOOL
          try
          {
-            RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP\Settings");
+            RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings");
             // Only the five bitpool values that the combo handler writes are recognised: 30, 48,
             // 64, 70 and 76. Any other number leaves the combo text as the designer left it.
             Bitpool=RegKey.GetValue("BitPool").ToString();
@@ -347,7 +347,7 @@ namespace Topaz_Setting_Tool
          //sampleRate
          try
          {
-            RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP\Settings");
+            RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings");
             // A stored 0 is shown as "Default". Only 0, 48000 and 44100 are recognised, the same
             // three values the handler writes.
             SampleRateSetting=RegKey.GetValue("SampleRate").ToString();
@@ -381,7 +381,7 @@ namespace Topaz_Setting_Tool
         //NAME BLUETOOTH
          try
          {
-            RegistryKey RegKey = Registry.CurrentUser.OpenSubKey(@"\Software\Microsoft\Bluetooth\Settings");
+            RegistryKey RegKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Bluetooth\Settings");
             // LocalName lives under CurrentUser, unlike the A2DP values under LocalMachine.
             // textBox1_TextChanged writes to this same key.
             NameBT=RegKey.GetValue("LocalName").ToString();
@@ -408,7 +408,7 @@ namespace Topaz_Setting_Tool
      {
          // CreateSubKey opens Obex if it exists and creates it if it does not, so turning
          // reception on or off works even when the key was never present.
-         RegistryKey SoftBTemp = Registry.CurrentUser.OpenSubKey(@"\Software\Microsoft", true);
+         RegistryKey SoftBTemp = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft", true);
          RegistryKey RegKey = SoftBTemp.CreateSubKey("Obex");
          RegKey.SetValue(@"IsEnabled", 0, RegistryValueKind.DWord);
          bt1bat.Visible = false;
@@ -417,7 +417,7 @@ namespace Topaz_Setting_Tool
 
      private void bt1tat_Click(object sender, System.EventArgs e)
      {
-         RegistryKey SoftBTemp = Registry.CurrentUser.OpenSubKey(@"\Software\Microsoft", true);
+         RegistryKey SoftBTemp = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft", true);
          RegistryKey RegKey = SoftBTemp.CreateSubKey("Obex");
          RegKey.SetValue(@"IsEnabled", 1, RegistryValueKind.DWord);
          bt1bat.Visible = true;
@@ -431,7 +431,7 @@ namespace Topaz_Setting_Tool
      /// </summary>
      private void bt2bat_Click(object sender, System.EventArgs e)
      {
-         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP\Settings", true);
+         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
          RegKey.SetValue(@"UseJointStereo", 0, RegistryValueKind.DWord);
          bt2bat.Visible = false;
          bt2tat.Visible = true;
@@ -442,11 +442,11 @@ namespace Topaz_Setting_Tool
          // Each level of the path is created in turn, first A2DP and then Settings, before
          // Settings is opened for writing. OpenSubKey on a path that does not exist yields no key,
          // which is why the creation comes first.
-         RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth", true);
+         RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
          RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
-         RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP", true);
+         RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
          RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
-         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP\Settings", true);
+         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
          RegKey.SetValue(@"UseJointStereo", 1, RegistryValueKind.DWord);
          bt2bat.Visible = true;
          bt2tat.Visible = false;
@@ -460,7 +460,7 @@ namespace Topaz_Setting_Tool
      /// </summary>
      private void bt3bat_Click(object sender, System.EventArgs e)
      {
-         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Services\BTAGSVC", true);
+         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Services\BTAGSVC", true);
          RegKey.SetValue(@"PowerSave", 0, RegistryValueKind.DWord);
          bt3bat.Visible = false;
          bt3tat.Visible = true;
@@ -468,7 +468,7 @@ namespace Topaz_Setting_Tool
 
      private void bt3tat_Click(object sender, System.EventArgs e)
      {
-         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Services\BTAGSVC", true);
+         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Services\BTAGSVC", true);
          RegKey.SetValue(@"PowerSave", 1, RegistryValueKind.DWord);
          bt3bat.Visible = true;
          bt3tat.Visible = false;
@@ -479,7 +479,7 @@ namespace Topaz_Setting_Tool
      /// </summary>
      private void bt4bat_Click(object sender, System.EventArgs e)
      {
-         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\AudioGateway", true);
+         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\AudioGateway", true);
          RegKey.SetValue(@"PowerSave", 0, RegistryValueKind.DWord);
          bt4bat.Visible = false;
          bt4tat.Visible = true;
@@ -487,7 +487,7 @@ namespace Topaz_Setting_Tool
 
      private void bt4tat_Click(object sender, System.EventArgs e)
      {
-         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\AudioGateway", true);
+         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\AudioGateway", true);
          RegKey.SetValue(@"PowerSave", 1, RegistryValueKind.DWord);
          bt4bat.Visible = true;
          bt4tat.Visible = false;
@@ -503,51 +503,51 @@ namespace Topaz_Setting_Tool
          {
              // The same create-each-level sequence as bt2tat_Click runs before each write, so the
              // A2DP\Settings key exists when it is opened for writing.
-             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth", true);
+             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
              RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
-             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP", true);
+             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
              RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
-             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP\Settings", true);
+             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"BitPool", 30, RegistryValueKind.DWord);
          }
 
          if (comboBox1.Text == "Low")
          {
-             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth", true);
+             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
              RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
-             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP", true);
+             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
              RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
-             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP\Settings", true);
+             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"BitPool", 48, RegistryValueKind.DWord);
          }
 
          if (comboBox1.Text == "Medium")
          {
-             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth", true);
+             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
              RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
-             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP", true);
+             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
              RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
-             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP\Settings", true);
+             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"BitPool", 64, RegistryValueKind.DWord);
          }
 
          if (comboBox1.Text == "High")
          {
-             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth", true);
+             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
              RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
-             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP", true);
+             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
              RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
-             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP\Settings", true);
+             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"BitPool", 70, RegistryValueKind.DWord);
          }
 
          if (comboBox1.Text == "Very High")
          {
-             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth", true);
+             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
              RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
-             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP", true);
+             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
              RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
-             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP\Settings", true);
+             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"BitPool", 76, RegistryValueKind.DWord);
          }
      }
@@ -558,7 +558,7 @@ namespace Topaz_Setting_Tool
      /// </summary>
      private void textBox1_TextChanged(object sender, System.EventArgs e)
      {
-         RegistryKey RegKey = Registry.CurrentUser.OpenSubKey(@"\Software\Microsoft\Bluetooth\Settings", true);
+         RegistryKey RegKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Bluetooth\Settings", true);
          RegKey.SetValue(@"LocalName", textBox1.Text, RegistryValueKind.String);
      }
 
@@ -570,31 +570,31 @@ namespace Topaz_Setting_Tool
      {
          if (comboBox2.Text == "Default")
          {
-             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth", true);
+             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
              RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
-             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP", true);
+             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
              RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
-             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP\Settings", true);
+             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"SampleRate", 0, RegistryValueKind.DWord);
          }
 
          if (comboBox2.Text == "48000 MHZ")
          {
-             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth", true);
+             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
              RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
-             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP", true);
+             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
              RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
-             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP\Settings", true);
+             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"SampleRate", 48000, RegistryValueKind.DWord);
          }
 
          if (comboBox2.Text == "44100 MHZ")
          {
-             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth", true);
+             RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
              RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
-             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP", true);
+             RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
              RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
-             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Bluetooth\A2DP\Settings", true);
+             RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"SampleRate", 44100, RegistryValueKind.DWord);
          }
      }

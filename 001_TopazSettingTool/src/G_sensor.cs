@@ -284,18 +284,18 @@ namespace Topaz_Setting_Tool
 
 			// CodeBase gives the folder the executable runs from; the images are loaded relative
 			// to it.
-			path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase); 
-			chiakhoang1.Image = new Bitmap(path+@"\Images\Dashed_divider_L.png");
-			chiakhoang2.Image = new Bitmap(path+@"\Images\Dashed_divider_L.png");
-			chiakhoang3.Image = new Bitmap(path+@"\Images\Dashed_divider_L.png");
-			bt1bat.Image = new Bitmap(path + @"\Images\on.png");
-			bt1tat.Image = new Bitmap(path + @"\Images\off.png");
+			path = System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath); 
+			chiakhoang1.Image = new Bitmap(path+@"/Images/Dashed_divider_L.png");
+			chiakhoang2.Image = new Bitmap(path+@"/Images/Dashed_divider_L.png");
+			chiakhoang3.Image = new Bitmap(path+@"/Images/Dashed_divider_L.png");
+			bt1bat.Image = new Bitmap(path + @"/Images/on.png");
+			bt1tat.Image = new Bitmap(path + @"/Images/off.png");
 			// Get Autorotate
 			try
 			{
 				// A missing key or value makes Key or GetValue null, the ToString call throws, and
 				// the catch below handles it.
-				RegistryKey Key = Registry.CurrentUser.OpenSubKey(@"\Software\HTC\HTCSENSOR\GSensor");
+				RegistryKey Key = Registry.CurrentUser.OpenSubKey(@"Software\HTC\HTCSENSOR\GSensor");
 				Autorotate = Key.GetValue("AutoRotation").ToString();
 				// Only the exact string "1" counts as on; any other stored value shows the off
 				// picture.
@@ -320,7 +320,7 @@ namespace Topaz_Setting_Tool
 			// Get G-sensor GSensor polling interval
 			try
 			{
-				RegistryKey key1 = Registry.LocalMachine.OpenSubKey(@"\Drivers\BuiltIn\GSensor");
+				RegistryKey key1 = Registry.LocalMachine.OpenSubKey(@"Drivers\BuiltIn\GSensor");
 				PollingInterval = key1.GetValue("PollingInterval").ToString();
 				// Setting Text raises TextChanged, which writes the same value straight back to
 				// the registry.
@@ -341,7 +341,7 @@ namespace Topaz_Setting_Tool
 			bt1tat.Visible = true;
 			bt1bat.Visible = false;
 			a = "0";
-			RegistryKey Key1 = Registry.CurrentUser.OpenSubKey(@"\Software\HTC\HTCSENSOR\GSensor", true);
+			RegistryKey Key1 = Registry.CurrentUser.OpenSubKey(@"Software\HTC\HTCSENSOR\GSensor", true);
 			Key1.SetValue("AutoRotation", a, RegistryValueKind.DWord);
 		}
 
@@ -353,7 +353,7 @@ namespace Topaz_Setting_Tool
 			bt1tat.Visible = false;
 			bt1bat.Visible = true;
 			a = "1";
-			RegistryKey Key1 = Registry.CurrentUser.OpenSubKey(@"\Software\HTC\HTCSENSOR\GSensor", true);
+			RegistryKey Key1 = Registry.CurrentUser.OpenSubKey(@"Software\HTC\HTCSENSOR\GSensor", true);
 			Key1.SetValue("AutoRotation", a, RegistryValueKind.DWord);
 		}
 
@@ -366,7 +366,7 @@ namespace Topaz_Setting_Tool
 		{         
 			// Returns quietly when the driver key is absent, so a device without it simply keeps
 			// no interval.
-			RegistryKey Key1 = Registry.LocalMachine.OpenSubKey(@"\Drivers\BuiltIn\GSensor", true);
+			RegistryKey Key1 = Registry.LocalMachine.OpenSubKey(@"Drivers\BuiltIn\GSensor", true);
 			if (Key1 == null)
 			{
 				return;

@@ -399,20 +399,20 @@ namespace Topaz_Setting_Tool
             // CodeBase points at the executing assembly, so the images are looked up in an Images
             // folder next to it. The Bitmap constructor throws if the file is missing, and this
             // code sits outside any try.
-            path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            chiakhoang1.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
-            chiakhoang2.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
-            chiakhoang3.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
-            chiakhoang5.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
-            chiakhoang6.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
-            chiakhoang7.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
+            path = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
+            chiakhoang1.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
+            chiakhoang2.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
+            chiakhoang3.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
+            chiakhoang5.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
+            chiakhoang6.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
+            chiakhoang7.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
                
                 // A key or value that is missing makes OpenSubKey or GetValue return null. The
                 // ToString call then throws, and the catch leaves the label blank. That is the
                 // only fallback here.
                 try
                 {
-                    RegistryKey keyromver = Registry.LocalMachine.OpenSubKey("\\Software\\OEM");
+                    RegistryKey keyromver = Registry.LocalMachine.OpenSubKey("Software\\OEM");
                     romver = keyromver.GetValue("ROMVersion").ToString();
                     Mlabel2.Text = romver;
                    
@@ -424,7 +424,7 @@ namespace Topaz_Setting_Tool
 
                 try
                 {
-                    RegistryKey keyromda = Registry.LocalMachine.OpenSubKey("\\Software\\OEM");
+                    RegistryKey keyromda = Registry.LocalMachine.OpenSubKey("Software\\OEM");
                     romda = keyromda.GetValue("ROMDate").ToString();
                     Mlabel5.Text = romda;
                 }
@@ -438,7 +438,7 @@ namespace Topaz_Setting_Tool
                 // text instead of an empty label.
                 try
                 {
-                    RegistryKey keymanilaver = Registry.LocalMachine.OpenSubKey("\\Software\\HTC\\Manila");
+                    RegistryKey keymanilaver = Registry.LocalMachine.OpenSubKey("Software\\HTC\\Manila");
                     manilaver = keymanilaver.GetValue("Version").ToString();
                     Mlabel9.Text = manilaver;
                 }
@@ -563,7 +563,7 @@ namespace Topaz_Setting_Tool
 
         private void menuItem5_Click(object sender, EventArgs e)
         {
-            PhoneSetting hs = new PhoneSetting();
+            PhoneSettingAdvanced hs = new PhoneSettingAdvanced();
             hs.ShowDialog();
               hs.Dispose();
 

@@ -74,32 +74,32 @@ namespace Topaz_Setting_Tool
             InitializeComponent();
             // CodeBase gives the folder of the running assembly. All images are loaded from its
             // Images subfolder, so those PNG files must ship beside the executable.
-            path = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            chiakhoang1.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-            chiakhoang2.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-            chiakhoang3.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-            chiakhoang4.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-            chiakhoang5.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-            chiakhoang6.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-            chiakhoang7.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-            chiakhoang8.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-            chiakhoang9.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
-            chiakhoang10.Image = new Bitmap(path + @"\Images\Dashed_divider_L.png");
+            path = System.IO.Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
+            chiakhoang1.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+            chiakhoang2.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+            chiakhoang3.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+            chiakhoang4.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+            chiakhoang5.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+            chiakhoang6.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+            chiakhoang7.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+            chiakhoang8.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+            chiakhoang9.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
+            chiakhoang10.Image = new Bitmap(path + @"/Images/Dashed_divider_L.png");
 
-            bt1bat.Image = new Bitmap(path + @"\Images\on.png");
-            bt2bat.Image = new Bitmap(path + @"\Images\on.png");
-            bt3bat.Image = new Bitmap(path + @"\Images\on.png");
-            bt4bat.Image = new Bitmap(path + @"\Images\on.png");
+            bt1bat.Image = new Bitmap(path + @"/Images/on.png");
+            bt2bat.Image = new Bitmap(path + @"/Images/on.png");
+            bt3bat.Image = new Bitmap(path + @"/Images/on.png");
+            bt4bat.Image = new Bitmap(path + @"/Images/on.png");
 
-            bt1tat.Image = new Bitmap(path + @"\Images\off.png");
-            bt2tat.Image = new Bitmap(path + @"\Images\off.png");
-            bt3tat.Image = new Bitmap(path + @"\Images\off.png");
-            bt4tat.Image = new Bitmap(path + @"\Images\off.png");
+            bt1tat.Image = new Bitmap(path + @"/Images/off.png");
+            bt2tat.Image = new Bitmap(path + @"/Images/off.png");
+            bt3tat.Image = new Bitmap(path + @"/Images/off.png");
+            bt4tat.Image = new Bitmap(path + @"/Images/off.png");
 
             RegistryKey key;
             try
             {
-                key = Registry.LocalMachine.OpenSubKey(@"\Software\HTC\PHONE");
+                key = Registry.LocalMachine.OpenSubKey(@"Software\HTC\PHONE");
                 // ToString on the value throws when FaceDownMuteRing is absent, which routes the
                 // missing case to the catch below.
                 MuteCall = key.GetValue("FaceDownMuteRing").ToString();
@@ -116,14 +116,14 @@ namespace Topaz_Setting_Tool
             }
             catch (Exception)
             {
-                key = Registry.LocalMachine.OpenSubKey(@"\Software\HTC\PHONE", true);
+                key = Registry.LocalMachine.OpenSubKey(@"Software\HTC\PHONE", true);
                 key.SetValue("FaceDownMuteRing", 0, RegistryValueKind.DWord);
                 this.bt1bat.Visible = false;
                 this.bt1tat.Visible = true;
             }
             try
             {
-                key = Registry.CurrentUser.OpenSubKey(@"\ControlPanel\SoundCategories\RingPreview");
+                key = Registry.CurrentUser.OpenSubKey(@"ControlPanel\SoundCategories\RingPreview");
                 RingTime = key.GetValue("InitVol").ToString();
                 // Only 3 and 5 are recognized. For any other value neither picture is made
                 // visible, since the designer starts both hidden, and the row shows no switch.
@@ -140,14 +140,14 @@ namespace Topaz_Setting_Tool
             }
             catch (Exception)
             {
-                key = Registry.CurrentUser.OpenSubKey(@"\ControlPanel\SoundCategories\RingPreview",true);
+                key = Registry.CurrentUser.OpenSubKey(@"ControlPanel\SoundCategories\RingPreview",true);
                 key.SetValue("InitVol", 3, RegistryValueKind.DWord);
                 this.bt2bat.Visible = false;
                 this.bt2tat.Visible = true;
             }
             try
             {
-                key = Registry.CurrentUser.OpenSubKey(@"\ControlPanel\SoundCategories\InCall");
+                key = Registry.CurrentUser.OpenSubKey(@"ControlPanel\SoundCategories\InCall");
                 RingTime = key.GetValue("InitVol").ToString();
                 // Only 2 counts as the lower in-call volume. Every other value, including 4
                 // written by bt3tat_Click, shows the other picture.
@@ -164,14 +164,14 @@ namespace Topaz_Setting_Tool
             }
             catch (Exception)
             {
-                key = Registry.CurrentUser.OpenSubKey(@"\ControlPanel\SoundCategories\InCall", true);
+                key = Registry.CurrentUser.OpenSubKey(@"ControlPanel\SoundCategories\InCall", true);
                 key.SetValue("InitVol", 2, RegistryValueKind.DWord);
                 this.bt3bat.Visible = false;
                 this.bt3tat.Visible = true;
             }
             try
             {
-                key = Registry.LocalMachine.OpenSubKey(@"\Software\HTC\PHONE\\PhoneExtendSetting");
+                key = Registry.LocalMachine.OpenSubKey(@"Software\HTC\PHONE\\PhoneExtendSetting");
                 EndkeyDelay = key.GetValue("EndCallTime").ToString();
                 // Only 0, 1000, 2000 and 3000 (milliseconds) map to a combo entry; any other
                 // stored delay leaves the combo text blank. Setting Text here also raises
@@ -195,13 +195,13 @@ namespace Topaz_Setting_Tool
             }
             catch (Exception)
             {
-                key = Registry.LocalMachine.OpenSubKey(@"\Software\HTC\PHONE\\PhoneExtendSetting", true);
+                key = Registry.LocalMachine.OpenSubKey(@"Software\HTC\PHONE\\PhoneExtendSetting", true);
                 key.SetValue("EndCallTime", 0, RegistryValueKind.DWord);
                 this.comboBox1.Text = "No Delay";
             }
             try
             {
-                key = Registry.CurrentUser.OpenSubKey(@"\ControlPanel\Phone");
+                key = Registry.CurrentUser.OpenSubKey(@"ControlPanel\Phone");
                 CallHistoryMax = key.GetValue("CallHistoryMax").ToString();
                 // 65535 is the sentinel for "Maximum". Any other number is shown as typed, even if
                 // it is not one of the combo items.
@@ -216,7 +216,7 @@ namespace Topaz_Setting_Tool
             }
             catch (Exception)
             {
-                key = Registry.CurrentUser.OpenSubKey(@"\ControlPanel\Phone", true);
+                key = Registry.CurrentUser.OpenSubKey(@"ControlPanel\Phone", true);
                 key.SetValue("CallHistoryMax", 65535, RegistryValueKind.DWord);
                 this.comboBox2.Text = "Maximum";
             }
@@ -224,7 +224,7 @@ namespace Topaz_Setting_Tool
             // CallIDMatch is absent.
             try
             {
-                key = Registry.CurrentUser.OpenSubKey(@"\ControlPanel\Phone");
+                key = Registry.CurrentUser.OpenSubKey(@"ControlPanel\Phone");
                 IDmatch = key.GetValue("CallIDMatch").ToString();
                 this.comboBox3.Text = IDmatch;
             }
@@ -237,11 +237,11 @@ namespace Topaz_Setting_Tool
             // recording picture is tapped.
             try
             {
-                key = Registry.LocalMachine.OpenSubKey(@"\Drivers\BuiltIn\WaveDev");
+                key = Registry.LocalMachine.OpenSubKey(@"Drivers\BuiltIn\WaveDev");
                 Record = key.GetValue("VocRecPath").ToString();
-                RegistryKey key1 = Registry.LocalMachine.OpenSubKey(@"\System\AudioRecording");
+                RegistryKey key1 = Registry.LocalMachine.OpenSubKey(@"System\AudioRecording");
                 Record1 = key1.GetValue("Enabled").ToString();
-                RegistryKey key2 = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft\Voice");
+                RegistryKey key2 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Voice");
                 Record2 = key2.GetValue("EnableCallRecordMenuItem").ToString();
                 Record3 = key2.GetValue("AllowInCallRecording").ToString();
 
@@ -271,16 +271,16 @@ namespace Topaz_Setting_Tool
         /// </summary>
         private void bt1tat_Click(object sender, EventArgs e)
         {
-            RegistryKey rkp = Registry.LocalMachine.OpenSubKey(@"\Software\HTC\PHONE",true);
-            rkp.SetValue("FaceDownMuteRing", 0, RegistryValueKind.DWord);
+            RegistryKey rkp = Registry.LocalMachine.OpenSubKey(@"Software\HTC\PHONE",true);
+            rkp.SetValue("FaceDownMuteRing", 1, RegistryValueKind.DWord);
             this.bt1bat.Visible = true;
             this.bt1tat.Visible = false;
         }
 
         private void bt1bat_Click(object sender, EventArgs e)
         {
-            RegistryKey rkp = Registry.LocalMachine.OpenSubKey(@"\Software\HTC\PHONE",true);
-            rkp.SetValue("FaceDownMuteRing", 1, RegistryValueKind.DWord);
+            RegistryKey rkp = Registry.LocalMachine.OpenSubKey(@"Software\HTC\PHONE",true);
+            rkp.SetValue("FaceDownMuteRing", 0, RegistryValueKind.DWord);
             this.bt1bat.Visible = false;
             this.bt1tat.Visible = true;
         }
@@ -291,7 +291,7 @@ namespace Topaz_Setting_Tool
         /// </summary>
         private void bt2bat_Click(object sender, EventArgs e)
         {
-            RegistryKey rkp = Registry.CurrentUser.OpenSubKey(@"\ControlPanel\SoundCategories\RingPreview", true);
+            RegistryKey rkp = Registry.CurrentUser.OpenSubKey(@"ControlPanel\SoundCategories\RingPreview", true);
             rkp.SetValue("InitVol", 3, RegistryValueKind.DWord);
             this.bt2bat.Visible = false;
             this.bt2tat.Visible = true;
@@ -299,7 +299,7 @@ namespace Topaz_Setting_Tool
 
         private void bt2tat_Click(object sender, EventArgs e)
         {
-            RegistryKey rkp = Registry.CurrentUser.OpenSubKey(@"\ControlPanel\SoundCategories\RingPreview", true);
+            RegistryKey rkp = Registry.CurrentUser.OpenSubKey(@"ControlPanel\SoundCategories\RingPreview", true);
             rkp.SetValue("InitVol", 5, RegistryValueKind.DWord);
             this.bt2bat.Visible = true;
             this.bt2tat.Visible = false;
@@ -307,7 +307,7 @@ namespace Topaz_Setting_Tool
 
         private void bt3bat_Click(object sender, EventArgs e)
         {
-            RegistryKey rkp = Registry.CurrentUser.OpenSubKey(@"\ControlPanel\SoundCategories\InCall", true);
+            RegistryKey rkp = Registry.CurrentUser.OpenSubKey(@"ControlPanel\SoundCategories\InCall", true);
             rkp.SetValue("InitVol", 2, RegistryValueKind.DWord);
             this.bt3bat.Visible = false;
             this.bt3tat.Visible = true;
@@ -315,7 +315,7 @@ namespace Topaz_Setting_Tool
 
         private void bt3tat_Click(object sender, EventArgs e)
         {
-            RegistryKey rkp = Registry.CurrentUser.OpenSubKey(@"\ControlPanel\SoundCategories\InCall", true);
+            RegistryKey rkp = Registry.CurrentUser.OpenSubKey(@"ControlPanel\SoundCategories\InCall", true);
             rkp.SetValue("InitVol", 4, RegistryValueKind.DWord);
             this.bt3bat.Visible = true;
             this.bt3tat.Visible = false;
@@ -330,22 +330,22 @@ namespace Topaz_Setting_Tool
             RegistryKey rkp;
             if (this.comboBox1.Text == "No Delay")
             {
-                rkp = Registry.LocalMachine.OpenSubKey(@"\Software\HTC\PHONE\\PhoneExtendSetting", true);
+                rkp = Registry.LocalMachine.OpenSubKey(@"Software\HTC\PHONE\\PhoneExtendSetting", true);
                 rkp.SetValue("EndCallTime",0, RegistryValueKind.DWord);
             }
             if (this.comboBox1.Text == "1 second")
             {
-                rkp = Registry.LocalMachine.OpenSubKey(@"\Software\HTC\PHONE\\PhoneExtendSetting", true);
+                rkp = Registry.LocalMachine.OpenSubKey(@"Software\HTC\PHONE\\PhoneExtendSetting", true);
                 rkp.SetValue("EndCallTime", 1000, RegistryValueKind.DWord);
             }
             if (this.comboBox1.Text == "2 seconds")
             {
-                rkp = Registry.LocalMachine.OpenSubKey(@"\Software\HTC\PHONE\\PhoneExtendSetting", true);
+                rkp = Registry.LocalMachine.OpenSubKey(@"Software\HTC\PHONE\\PhoneExtendSetting", true);
                 rkp.SetValue("EndCallTime", 2000, RegistryValueKind.DWord);
             }
             if (this.comboBox1.Text == "3 seconds")
             {
-                rkp = Registry.LocalMachine.OpenSubKey(@"\Software\HTC\PHONE\\PhoneExtendSetting", true);
+                rkp = Registry.LocalMachine.OpenSubKey(@"Software\HTC\PHONE\\PhoneExtendSetting", true);
                 rkp.SetValue("EndCallTime", 3000, RegistryValueKind.DWord);
             }
         }
@@ -360,13 +360,13 @@ namespace Topaz_Setting_Tool
             if (this.comboBox2.Text == "Maximum")
             {
 
-                rkp = Registry.CurrentUser.OpenSubKey(@"\ControlPanel\Phone", true);
+                rkp = Registry.CurrentUser.OpenSubKey(@"ControlPanel\Phone", true);
                 rkp.SetValue("CallHistoryMax", 65535, RegistryValueKind.DWord);
             }
             else
             {
                 string a = this.comboBox2.Text;
-                rkp = Registry.CurrentUser.OpenSubKey(@"\ControlPanel\Phone", true);
+                rkp = Registry.CurrentUser.OpenSubKey(@"ControlPanel\Phone", true);
                 rkp.SetValue("CallHistoryMax", a, RegistryValueKind.DWord);
             }
         }
@@ -376,7 +376,7 @@ namespace Topaz_Setting_Tool
         /// </summary>
         private void comboBox3_SelectedValueChanged(object sender, EventArgs e)
         {
-            RegistryKey rkp = Registry.CurrentUser.OpenSubKey(@"\ControlPanel\Phone", true);
+            RegistryKey rkp = Registry.CurrentUser.OpenSubKey(@"ControlPanel\Phone", true);
             rkp.SetValue("CallIDMatch",this.comboBox3.Text, RegistryValueKind.DWord);
         }
 
@@ -386,17 +386,17 @@ namespace Topaz_Setting_Tool
         /// </summary>
         private void bt4bat_Click(object sender, EventArgs e)
         {
-            RegistryKey rkp = Registry.LocalMachine.OpenSubKey(@"\System", true);
+            RegistryKey rkp = Registry.LocalMachine.OpenSubKey(@"System", true);
             RegistryKey key = rkp.CreateSubKey("AudioRecording");
             key.SetValue("Enabled", 0, RegistryValueKind.DWord);
             key.Close();
             rkp.Close();
-            RegistryKey rkp2 = Registry.LocalMachine.OpenSubKey(@"\Drivers\BuiltIn\WaveDev", true);
+            RegistryKey rkp2 = Registry.LocalMachine.OpenSubKey(@"Drivers\BuiltIn\WaveDev", true);
 
             rkp2.SetValue("VocRecPath", 0 , RegistryValueKind.DWord);
 
 
-            RegistryKey  rkp1 = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft",true);
+            RegistryKey  rkp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft",true);
             RegistryKey key1 = rkp1.CreateSubKey("Voice");
             key1.SetValue("EnableCallRecordMenuItem",0, RegistryValueKind.DWord);
             key1.SetValue("AllowInCallRecording", 0, RegistryValueKind.DWord);
@@ -414,17 +414,17 @@ namespace Topaz_Setting_Tool
         /// </summary>
         private void bt4tat_Click(object sender, EventArgs e)
         {
-            RegistryKey rkp = Registry.LocalMachine.OpenSubKey(@"\System", true);
+            RegistryKey rkp = Registry.LocalMachine.OpenSubKey(@"System", true);
             RegistryKey key = rkp.CreateSubKey("AudioRecording");
             key.SetValue("Enabled", 1, RegistryValueKind.DWord);
             key.Close();
             rkp.Close();
-            RegistryKey rkp2 = Registry.LocalMachine.OpenSubKey(@"\Drivers\BuiltIn\WaveDev", true);
+            RegistryKey rkp2 = Registry.LocalMachine.OpenSubKey(@"Drivers\BuiltIn\WaveDev", true);
 
             rkp2.SetValue("VocRecPath", 2, RegistryValueKind.DWord);
 
 
-            RegistryKey rkp1 = Registry.LocalMachine.OpenSubKey(@"\Software\Microsoft", true);
+            RegistryKey rkp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft", true);
             RegistryKey key1 = rkp1.CreateSubKey("Voice");
             key1.SetValue("EnableCallRecordMenuItem", 1, RegistryValueKind.DWord);
             key1.SetValue("AllowInCallRecording", 1, RegistryValueKind.DWord);

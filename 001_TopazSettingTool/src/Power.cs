@@ -371,21 +371,21 @@ namespace Topaz_Setting_Tool
 		public Power()
 		{
 			this.InitializeComponent();
-			this.path = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-			this.chiakhoang1.Image = new Bitmap(this.path + "\\Images\\Dashed_divider_L.png");
-			this.chiakhoang2.Image = new Bitmap(this.path + "\\Images\\Dashed_divider_L.png");
-			this.chiakhoang3.Image = new Bitmap(this.path + "\\Images\\Dashed_divider_L.png");
-			this.chiakhoang4.Image = new Bitmap(this.path + "\\Images\\Dashed_divider_L.png");
-			this.chiakhoang5.Image = new Bitmap(this.path + "\\Images\\Dashed_divider_L.png");
-			this.chiakhoang6.Image = new Bitmap(this.path + "\\Images\\Dashed_divider_L.png");
-			this.bt1bat.Image = new Bitmap(this.path + "\\Images\\on.png");
-			this.bt2bat.Image = new Bitmap(this.path + "\\Images\\on1.png");
-			this.bt1tat.Image = new Bitmap(this.path + "\\Images\\off.png");
-			this.bt2tat.Image = new Bitmap(this.path + "\\Images\\off1.png");
+			this.path = System.IO.Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
+			this.chiakhoang1.Image = new Bitmap(this.path + "/Images/Dashed_divider_L.png");
+			this.chiakhoang2.Image = new Bitmap(this.path + "/Images/Dashed_divider_L.png");
+			this.chiakhoang3.Image = new Bitmap(this.path + "/Images/Dashed_divider_L.png");
+			this.chiakhoang4.Image = new Bitmap(this.path + "/Images/Dashed_divider_L.png");
+			this.chiakhoang5.Image = new Bitmap(this.path + "/Images/Dashed_divider_L.png");
+			this.chiakhoang6.Image = new Bitmap(this.path + "/Images/Dashed_divider_L.png");
+			this.bt1bat.Image = new Bitmap(this.path + "/Images/on.png");
+			this.bt2bat.Image = new Bitmap(this.path + "/Images/on1.png");
+			this.bt1tat.Image = new Bitmap(this.path + "/Images/off.png");
+			this.bt2tat.Image = new Bitmap(this.path + "/Images/off1.png");
 			// On any failure reading the battery key, USB charging is shown as off.
 			try
 			{
-				RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("\\Drivers\\BuiltIn\\Battery");
+				RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Drivers\\BuiltIn\\Battery");
 				this.USBCharging = registryKey.GetValue("EnableUSBCharging").ToString();
 				// Each switch is two picture boxes, and exactly one is visible at a time: the
 				// "bat" image means on, the "tat" image means off.
@@ -444,20 +444,20 @@ namespace Topaz_Setting_Tool
 			// key or value lands in the catch and shows it as off.
 			try
 			{
-				// Some paths here start with a backslash and some do not, and two end with one;
+				// Two of these paths end with a backslash;
 				// the writes in the click handlers use the same strings, so reads and writes reach
 				// the same keys.
-				RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("\\Drivers\\SDCARD\\ClientDrivers\\Class\\SIM_Class");
+				RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\SIM_Class");
 				this.SIM_Class = registryKey.GetValue("DisablePowerManagement").ToString();
 				RegistryKey registryKey2 = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\MMC_Class");
 				this.MMC_Class = registryKey2.GetValue("DisablePowerManagement").ToString();
 				RegistryKey registryKey3 = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\NAND_Class");
 				this.NAND_Class = registryKey3.GetValue("DisablePowerManagement").ToString();
-				RegistryKey registryKey4 = Registry.LocalMachine.OpenSubKey("\\Comm\\AsyncMac1\\Parms");
+				RegistryKey registryKey4 = Registry.LocalMachine.OpenSubKey("Comm\\AsyncMac1\\Parms");
 				this.a = registryKey4.GetValue("DisablePowerManagement").ToString();
-				RegistryKey registryKey5 = Registry.LocalMachine.OpenSubKey("\\Comm\\L2TP1\\Parms\\");
+				RegistryKey registryKey5 = Registry.LocalMachine.OpenSubKey("Comm\\L2TP1\\Parms\\");
 				this.b = registryKey5.GetValue("DisablePowerManagement").ToString();
-				RegistryKey registryKey6 = Registry.LocalMachine.OpenSubKey("\\Comm\\PPTP1\\Parms\\");
+				RegistryKey registryKey6 = Registry.LocalMachine.OpenSubKey("Comm\\PPTP1\\Parms\\");
 				this.c = registryKey6.GetValue("DisablePowerManagement").ToString();
 				if (this.SIM_Class == "0" && this.MMC_Class == "0" && this.NAND_Class == "0" && this.a == "0" && this.b == "0" && this.c == "0")
 				{
@@ -484,7 +484,7 @@ namespace Topaz_Setting_Tool
 		/// </summary>
 		private void bt1bat_Click(object sender, EventArgs e)
 		{
-			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("\\Drivers\\BuiltIn\\Battery", true);
+			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Drivers\\BuiltIn\\Battery", true);
 			registryKey.SetValue("EnableUSBCharging", 0, RegistryValueKind.DWord);
 			this.bt1bat.Visible = false;
 			this.bt1tat.Visible = true;
@@ -495,7 +495,7 @@ namespace Topaz_Setting_Tool
 		/// </summary>
 		private void bt1tat_Click(object sender, EventArgs e)
 		{
-			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("\\Drivers\\BuiltIn\\Battery", true);
+			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Drivers\\BuiltIn\\Battery", true);
 			registryKey.SetValue("EnableUSBCharging", 1, RegistryValueKind.DWord);
 			this.bt1bat.Visible = true;
 			this.bt1tat.Visible = false;
@@ -637,17 +637,17 @@ namespace Topaz_Setting_Tool
 		/// </summary>
 		private void bt2bat_Click(object sender, EventArgs e)
 		{
-			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("\\Drivers\\SDCARD\\ClientDrivers\\Class\\SIM_Class", true);
+			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\SIM_Class", true);
 			registryKey.SetValue("DisablePowerManagement", 1, RegistryValueKind.DWord);
 			RegistryKey registryKey2 = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\MMC_Class", true);
 			registryKey2.SetValue("DisablePowerManagement", 1, RegistryValueKind.DWord);
 			RegistryKey registryKey3 = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\NAND_Class", true);
 			registryKey3.SetValue("DisablePowerManagement", 1, RegistryValueKind.DWord);
-			RegistryKey registryKey4 = Registry.LocalMachine.OpenSubKey("\\Comm\\AsyncMac1\\Parms", true);
+			RegistryKey registryKey4 = Registry.LocalMachine.OpenSubKey("Comm\\AsyncMac1\\Parms", true);
 			registryKey4.SetValue("DisablePowerManagement", 1, RegistryValueKind.DWord);
-			RegistryKey registryKey5 = Registry.LocalMachine.OpenSubKey("\\Comm\\L2TP1\\Parms\\", true);
+			RegistryKey registryKey5 = Registry.LocalMachine.OpenSubKey("Comm\\L2TP1\\Parms\\", true);
 			registryKey5.SetValue("DisablePowerManagement", 1, RegistryValueKind.DWord);
-			RegistryKey registryKey6 = Registry.LocalMachine.OpenSubKey("\\Comm\\PPTP1\\Parms\\", true);
+			RegistryKey registryKey6 = Registry.LocalMachine.OpenSubKey("Comm\\PPTP1\\Parms\\", true);
 			registryKey6.SetValue("DisablePowerManagement", 1, RegistryValueKind.DWord);
 			// The form shows the tweak as on only while all six values read "0", which is why this
 			// handler shows the off image.
@@ -660,17 +660,17 @@ namespace Topaz_Setting_Tool
 		/// </summary>
 		private void bt2tat_Click(object sender, EventArgs e)
 		{
-			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("\\Drivers\\SDCARD\\ClientDrivers\\Class\\SIM_Class", true);
+			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\SIM_Class", true);
 			registryKey.SetValue("DisablePowerManagement", 0, RegistryValueKind.DWord);
 			RegistryKey registryKey2 = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\MMC_Class", true);
 			registryKey2.SetValue("DisablePowerManagement", 0, RegistryValueKind.DWord);
 			RegistryKey registryKey3 = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\NAND_Class", true);
 			registryKey3.SetValue("DisablePowerManagement", 0, RegistryValueKind.DWord);
-			RegistryKey registryKey4 = Registry.LocalMachine.OpenSubKey("\\Comm\\AsyncMac1\\Parms", true);
+			RegistryKey registryKey4 = Registry.LocalMachine.OpenSubKey("Comm\\AsyncMac1\\Parms", true);
 			registryKey4.SetValue("DisablePowerManagement", 0, RegistryValueKind.DWord);
-			RegistryKey registryKey5 = Registry.LocalMachine.OpenSubKey("\\Comm\\L2TP1\\Parms\\", true);
+			RegistryKey registryKey5 = Registry.LocalMachine.OpenSubKey("Comm\\L2TP1\\Parms\\", true);
 			registryKey5.SetValue("DisablePowerManagement", 0, RegistryValueKind.DWord);
-			RegistryKey registryKey6 = Registry.LocalMachine.OpenSubKey("\\Comm\\PPTP1\\Parms\\", true);
+			RegistryKey registryKey6 = Registry.LocalMachine.OpenSubKey("Comm\\PPTP1\\Parms\\", true);
 			registryKey6.SetValue("DisablePowerManagement", 0, RegistryValueKind.DWord);
 			this.bt2bat.Visible = true;
 			this.bt2tat.Visible = false;

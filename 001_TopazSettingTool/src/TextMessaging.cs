@@ -629,51 +629,51 @@ namespace Topaz_Setting_Tool
             // CodeBase gives the folder the executable runs from. Every image below is loaded from
             // its Images subfolder, so a missing file throws out of the constructor before the
             // registry is read.
-            path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            path = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
             // All ten dividers load their own copy of the same image.
-            chiakhoang1.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
-            chiakhoang2.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
-            chiakhoang3.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
-            chiakhoang4.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
-            chiakhoang5.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
-            chiakhoang6.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
-            chiakhoang7.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
-            chiakhoang8.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
-            chiakhoang9.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
-            chiakhoang10.Image = new Bitmap(path + "\\Images\\Dashed_divider_L.png");
+            chiakhoang1.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
+            chiakhoang2.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
+            chiakhoang3.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
+            chiakhoang4.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
+            chiakhoang5.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
+            chiakhoang6.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
+            chiakhoang7.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
+            chiakhoang8.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
+            chiakhoang9.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
+            chiakhoang10.Image = new Bitmap(path + "/Images/Dashed_divider_L.png");
 
             // Each bat box is the tap target that shows the on state. Tapping it switches the
             // option off.
-            bt1bat.Image = new Bitmap(path + "\\Images\\on1.png");
-            bt2bat.Image = new Bitmap(path + "\\Images\\on1.png");
-            bt3bat.Image = new Bitmap(path + "\\Images\\on1.png");
-            bt4bat.Image = new Bitmap(path + "\\Images\\on1.png");
-            bt5bat.Image = new Bitmap(path + "\\Images\\on1.png");
-            bt6bat.Image = new Bitmap(path + "\\Images\\on1.png");
-            bt7bat.Image = new Bitmap(path + "\\Images\\on1.png");
-            bt8bat.Image = new Bitmap(path + "\\Images\\on1.png");
+            bt1bat.Image = new Bitmap(path + "/Images/on1.png");
+            bt2bat.Image = new Bitmap(path + "/Images/on1.png");
+            bt3bat.Image = new Bitmap(path + "/Images/on1.png");
+            bt4bat.Image = new Bitmap(path + "/Images/on1.png");
+            bt5bat.Image = new Bitmap(path + "/Images/on1.png");
+            bt6bat.Image = new Bitmap(path + "/Images/on1.png");
+            bt7bat.Image = new Bitmap(path + "/Images/on1.png");
+            bt8bat.Image = new Bitmap(path + "/Images/on1.png");
 
             // Each tat box is the tap target that shows the off state. Tapping it switches the
             // option on. Both boxes of a pair sit docked right in the same row, and only one is
             // visible at a time.
-            bt1tat.Image = new Bitmap(path + "\\Images\\off1.png");
-            bt2tat.Image = new Bitmap(path + "\\Images\\off1.png");
-            bt3tat.Image = new Bitmap(path + "\\Images\\off1.png");
-            bt4tat.Image = new Bitmap(path + "\\Images\\off1.png");
-            bt5tat.Image = new Bitmap(path + "\\Images\\off1.png");
-            bt6tat.Image = new Bitmap(path + "\\Images\\off1.png");
-            bt7tat.Image = new Bitmap(path + "\\Images\\off1.png");
-            bt8tat.Image = new Bitmap(path + "\\Images\\off1.png");
+            bt1tat.Image = new Bitmap(path + "/Images/off1.png");
+            bt2tat.Image = new Bitmap(path + "/Images/off1.png");
+            bt3tat.Image = new Bitmap(path + "/Images/off1.png");
+            bt4tat.Image = new Bitmap(path + "/Images/off1.png");
+            bt5tat.Image = new Bitmap(path + "/Images/off1.png");
+            bt6tat.Image = new Bitmap(path + "/Images/off1.png");
+            bt7tat.Image = new Bitmap(path + "/Images/off1.png");
+            bt8tat.Image = new Bitmap(path + "/Images/off1.png");
 
-            Classic.Image = new Bitmap(path + "\\Images\\classic.png");
-            Threaded.Image = new Bitmap(path + "\\Images\\threadded.png");
+            Classic.Image = new Bitmap(path + "/Images/classic.png");
+            Threaded.Image = new Bitmap(path + "/Images/threadded.png");
 
             //        Text Messaging
 
             RegistryKey k;
             try
             {
-                k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings\\OEM");
+                k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings\\OEM");
                 SMSInboxThreadingDisabled = k.GetValue("SMSInboxThreadingDisabled").ToString();
                 // "0" means threading is enabled. Exactly one of Classic and Threaded is visible
                 // at a time, and the visible one shows the current layout. Both share the same
@@ -695,7 +695,7 @@ namespace Topaz_Setting_Tool
                 // Inbox\Settings, and 0 is stored so the screen starts in threaded layout. This
                 // also makes the writable open in the click handlers find the key later.
                 string khoitao = "0";
-                RegistryKey l = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings", true);
+                RegistryKey l = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
                 RegistryKey m = l.CreateSubKey("OEM");
                 m.SetValue("SMSInboxThreadingDisabled", khoitao, RegistryValueKind.DWord);
                 Classic.Visible = false;
@@ -704,7 +704,7 @@ namespace Topaz_Setting_Tool
 
             try
             {
-                RegistryKey n = Registry.CurrentUser.OpenSubKey("\\ControlPanel\\Notifications\\{A877D65B-239C-47a7-9304-0D347F580408}");
+                RegistryKey n = Registry.CurrentUser.OpenSubKey("ControlPanel\\Notifications\\{A877D65B-239C-47a7-9304-0D347F580408}");
                 Sound = n.GetValue("Options").ToString();
             }
             catch (Exception ex)
@@ -717,7 +717,7 @@ namespace Topaz_Setting_Tool
 
             try
             {
-                RegistryKey n = Registry.LocalMachine.OpenSubKey("\\Drivers\\BuiltIn\\RIL");
+                RegistryKey n = Registry.LocalMachine.OpenSubKey("Drivers\\BuiltIn\\RIL");
                 DisableSMSWakeUpEvent = n.GetValue("DisableSMSWakeUpEvent").ToString();
             }
             catch (Exception ex)
@@ -730,7 +730,7 @@ namespace Topaz_Setting_Tool
 
             try
             {
-                RegistryKey l = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings");
+                RegistryKey l = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings");
                 SMSUnicode = l.GetValue("SMSUnicode").ToString();
                 SaveSent = l.GetValue("SaveSent").ToString();
                 ShowDateTime = l.GetValue("ShowDateTime").ToString();
@@ -747,7 +747,7 @@ namespace Topaz_Setting_Tool
                 // equal to "0", so every toggle from 720 to 768 that was not read shows the on
                 // image, which matches the 1 just written.
                 string khoitao = "1";
-                RegistryKey l = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings", true);
+                RegistryKey l = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
                 l.SetValue("SMSUnicode", khoitao, RegistryValueKind.DWord);
                 l.SetValue("SaveSent", khoitao, RegistryValueKind.DWord);
                 l.SetValue("ShowDateTime", khoitao, RegistryValueKind.DWord);
@@ -853,7 +853,7 @@ namespace Topaz_Setting_Tool
         private void ClassicThread_Click(object sender, EventArgs e)
         {
             a = "0";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings\\OEM", true);
+            RegistryKey k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings\\OEM", true);
             k.SetValue("SMSInboxThreadingDisabled", a, RegistryValueKind.DWord);
             {
                 Threaded.Visible = true;
@@ -868,7 +868,7 @@ namespace Topaz_Setting_Tool
         private void Threaded_Click(object sender, EventArgs e)
         {
             a = "1";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings\\OEM", true);
+            RegistryKey k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings\\OEM", true);
             k.SetValue("SMSInboxThreadingDisabled", a, RegistryValueKind.DWord);
             {
                 Threaded.Visible = false;
@@ -885,84 +885,84 @@ namespace Topaz_Setting_Tool
             // The image pair is swapped before the registry write. If the write throws, the screen
             // already shows the new state while the stored value is unchanged.
             bt1tat.Visible = true; bt1bat.Visible = false; a = "0";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings", true);
+            RegistryKey k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
             k.SetValue("SMSUnicode", a, RegistryValueKind.DWord);
         }
 
         private void bt1tat_Click(object sender, EventArgs e)
         {
             bt1tat.Visible = false; bt1bat.Visible = true; a = "1";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings", true);
+            RegistryKey k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
             k.SetValue("SMSUnicode", a, RegistryValueKind.DWord);
         }
 
         private void bt2bat_Click(object sender, EventArgs e)
         {
             bt2tat.Visible = true; bt2bat.Visible = false; a = "0";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings", true);
+            RegistryKey k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
             k.SetValue("SaveSent", a, RegistryValueKind.DWord);
         }
 
         private void bt2tat_Click(object sender, EventArgs e)
         {
             bt2tat.Visible = false; bt2bat.Visible = true; a = "1";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings", true);
+            RegistryKey k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
             k.SetValue("SaveSent", a, RegistryValueKind.DWord);
         }
 
         private void bt3bat_Click(object sender, EventArgs e)
         {
             bt3tat.Visible = true; bt3bat.Visible = false; a = "0";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings", true);
+            RegistryKey k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
             k.SetValue("ShowDateTime", a, RegistryValueKind.DWord);
         }
 
         private void bt3tat_Click(object sender, EventArgs e)
         {
             bt3tat.Visible = false; bt3bat.Visible = true; a = "1";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings", true);
+            RegistryKey k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
             k.SetValue("ShowDateTime", a, RegistryValueKind.DWord);
         }
 
         private void bt4bat_Click(object sender, EventArgs e)
         {
             bt4tat.Visible = true; bt4bat.Visible = false; a = "0";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings", true);
+            RegistryKey k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
             k.SetValue("ShowReplyAllEmailSK1", a, RegistryValueKind.DWord);
         }
 
         private void bt4tat_Click(object sender, EventArgs e)
         {
             bt4tat.Visible = false; bt4bat.Visible = true; a = "1";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings", true);
+            RegistryKey k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
             k.SetValue("ShowReplyAllEmailSK1", a, RegistryValueKind.DWord);
         }
 
         private void bt5bat_Click(object sender, EventArgs e)
         {
             bt5tat.Visible = true; bt5bat.Visible = false; a = "0";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings", true);
+            RegistryKey k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
             k.SetValue("IndentBody", a, RegistryValueKind.DWord);
         }
 
         private void bt5tat_Click(object sender, EventArgs e)
         {
             bt5tat.Visible = false; bt5bat.Visible = true; a = "1";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings", true);
+            RegistryKey k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
             k.SetValue("IndentBody", a, RegistryValueKind.DWord);
         }
 
         private void bt6bat_Click(object sender, EventArgs e)
         {
             bt6tat.Visible = true; bt6bat.Visible = false; a = "1";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings", true);
+            RegistryKey k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
             k.SetValue("SMSNoSentMsg", a, RegistryValueKind.DWord);
         }
 
         private void bt6tat_Click(object sender, EventArgs e)
         {
             bt6tat.Visible = false; bt6bat.Visible = true; a = "0";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("\\Software\\Microsoft\\Inbox\\Settings", true);
+            RegistryKey k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
             k.SetValue("SMSNoSentMsg", a, RegistryValueKind.DWord);
         }
 
@@ -991,7 +991,7 @@ namespace Topaz_Setting_Tool
         private void bt8bat_Click(object sender, EventArgs e)
         {
             bt8tat.Visible = true; bt8bat.Visible = false; a = "1";
-            RegistryKey k = Registry.LocalMachine.OpenSubKey("\\Drivers\\BuiltIn\\RIL", true);
+            RegistryKey k = Registry.LocalMachine.OpenSubKey("Drivers\\BuiltIn\\RIL", true);
             k.SetValue("DisableSMSWakeUpEvent", a, RegistryValueKind.DWord);
         }
 
@@ -1001,7 +1001,7 @@ namespace Topaz_Setting_Tool
         private void bt8tat_Click(object sender, EventArgs e)
         {
             bt8tat.Visible = false; bt8bat.Visible = true; a = "0";
-            RegistryKey k = Registry.LocalMachine.OpenSubKey("\\Drivers\\BuiltIn\\RIL", true);
+            RegistryKey k = Registry.LocalMachine.OpenSubKey("Drivers\\BuiltIn\\RIL", true);
             k.SetValue("DisableSMSWakeUpEvent", a, RegistryValueKind.DWord);
         }
     }

@@ -154,7 +154,7 @@ namespace AutoSuggestEngine
             {
                 // The result is cached after the first call; CodeBase is the assembly's location,
                 // so this is the folder the dictionaries are read from and saved to.
-                appFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+                appFolder = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
             }
 
 			return appFolder;
@@ -346,10 +346,9 @@ namespace AutoSuggestEngine
 		{
             if (strategyInstance != null)
             {
-                // Ids are taken as 0 up to the number of loaded engines, so this walk assumes the
-                // loaded ids run in a row from 0; an id missing in between simply returns no
-                // matches.
-                for (byte dictionaryId = 0; dictionaryId < autoSuggestEngines.Count; dictionaryId++)
+                // Every id the strategy names is asked; an id with no loaded engine simply
+                // returns no matches.
+                foreach (byte dictionaryId in strategyInstance.DictionaryFilenames.Keys)
                 {
                     List<string> matches = GetMatches(query, dictionaryId,
                           DictionaryStrategyInterleave.SourceToMaxSize[dictionaryId],
@@ -570,9 +569,8 @@ namespace AutoSuggestEngine
 			{
 				if (queryWord.EndsWith(" "))
 				{
-					// Replace changes every occurrence of queryWord, not only the last, so a word
-					// typed twice is extended in both places.
-					suggestion = query.Replace(queryWord, queryWord + backoffWord);
+					// The query ends with queryWord, so only that last word is extended.
+					suggestion = query + backoffWord;
 				}
 				else
 				{

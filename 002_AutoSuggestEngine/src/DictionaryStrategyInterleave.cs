@@ -172,8 +172,7 @@ namespace AutoSuggestEngine
         public void AddEntries(List<string> newEntries, byte dictionaryId)
         {
             List<string> addableToBackoff = new List<string>();
-            // The byte counter wraps at 255, so a list of more than 255 entries loops forever.
-            for (byte i=0; i<newEntries.Count; i++)
+            for (int i=0; i<newEntries.Count; i++)
             {
                 // A leading '0' marks a primary match. Any other first character is treated as a
                 // backoff match: its second character is overwritten with '5' and the result is
@@ -225,30 +224,28 @@ namespace AutoSuggestEngine
             List<string> results = new List<string>();
             try
             {
-                // This assumes the i-th stored list belongs to priority i. If a priority has no
-                // list, later lists get the cap of the wrong source. For example, with only
-                // priorities 0 and 2 present, the second list is capped as RecentLocalSearch (2)
-                // instead of RecentWebSearch (2).
+                // Each stored list is capped by the source of its priority key; a priority may
+                // have no list.
                 for (byte i = 0; i < entries.Count; i++)
                 {
                     List<string> innerList = entries.Values[i];
-                    if (innerList.Count <= SourceToMaxSize[prioToSource[i]])
+                    if (innerList.Count <= SourceToMaxSize[prioToSource[entries.Keys[i]]])
                         results.AddRange(innerList);
                     else
-                        results.AddRange(innerList.GetRange(0, SourceToMaxSize[prioToSource[i]]));
+                        results.AddRange(innerList.GetRange(0, SourceToMaxSize[prioToSource[entries.Keys[i]]]));
                 }
                 // Backoff entries only fill space up to count. Duplicates are detected by
-                // comparing everything after the first character, so a backoff whose text equals a
-                // primary result is skipped.
+                // comparing the text after the indicator and the dictionary id, so a backoff whose
+                // text equals a primary result is skipped.
                 for (int i = 0; results.Count < count && i < backoffEntries.Count; i++)
                 {
                     int j = 0;
                     bool alreadyAdded = false;
                     string a = null;
-                    string b = backoffEntries[i].Substring(1);
+                    string b = backoffEntries[i].Substring(2);
                     for (; j < results.Count; j++)
                     {
-                        a = results[j].Substring(1);
+                        a = results[j].Substring(2);
                         if (a == b)
                         {
                             alreadyAdded = true;
@@ -348,10 +345,10 @@ namespace AutoSuggestEngine
                     Contact c = contacts[i];
                     StringBuilder sb = new StringBuilder(c.FirstName);
                     if (!string.IsNullOrEmpty(c.MiddleName)) sb.Append(" ").Append(c.MiddleName);
-                    // Contact names are joined with single spaces. A contact with no names still
-                    // yields " ", which passes the emptiness check.
+                    // Contact names are joined with single spaces; a contact with no names is
+                    // skipped.
                     sb.Append(" ").Append(c.LastName);
-                    if (!string.IsNullOrEmpty(sb.ToString()))
+                    if (!string.IsNullOrEmpty(c.FirstName + c.MiddleName + c.LastName))
                          manager.AddToDictionary(sb.ToString().ToLower(), (byte)SourceName.Contacts, 0);
                 }
             }

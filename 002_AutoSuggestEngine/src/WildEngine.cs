@@ -7,15 +7,6 @@ using System.Runtime.InteropServices;
 namespace AutoSuggestEngine
 {
     /// <summary>
-    /// A single suggestion together with the score the native engine gives it.
-    /// </summary>
-    public struct AutoMatch    
-    {
-        public int Score;
-        public String Text;
-    }
-
-    /// <summary>
     /// ASE wild engine wrapper class.
     /// </summary>
     public class WildEngine : IAutoSuggestEngine
@@ -108,8 +99,7 @@ namespace AutoSuggestEngine
             IntPtr resultExtraction = DLL_WildThingExtraction(utf8strWild, (uint)utf8strWild.Length, ref _cMaxMatches, iScoreMin, iScoreMax, this.handleWildEngine);
             if (resultExtraction != IntPtr.Zero)
             {
-                // The native result is freed only when at least one match was returned. A non-null
-                // result with zero matches is never deleted.
+                // The native result is freed whether or not it holds any match.
                 if (_cMaxMatches > 0)
                 {
                     for (int cIndex = 0; cIndex < (long)_cMaxMatches; cIndex++)
@@ -126,8 +116,8 @@ namespace AutoSuggestEngine
                         autoMatch.Text = System.Text.Encoding.UTF8.GetString(tempPhrase, 0, phraseLength);
                         resultMatches.Add(autoMatch);
                     }
-                    DLL_WildThingExtractionDelete(resultExtraction);
                 }
+                DLL_WildThingExtractionDelete(resultExtraction);
             }
             return resultMatches;
         }

@@ -1,0 +1,40 @@
+# Builds the stand-ins and both parts, runs every test, starts the settings tool or the example.
+# MONO_IOMAP=all maps the Windows paths that the code names for Mono's file I/O; the native
+# stand-ins are found on LD_LIBRARY_PATH.
+export MONO_IOMAP := all
+LIB := $(CURDIR)/stubs/lib
+export LD_LIBRARY_PATH := $(LIB)$(if $(LD_LIBRARY_PATH),:$(LD_LIBRARY_PATH))
+XVFB := $(if $(DISPLAY),,xvfb-run -a)
+STORE := $(or $(MONO_REGISTRY_PATH),/etc/mono/registry)
+Q ?= pi
+
+.PHONY: stubs test run example
+
+stubs: $(LIB)/libcoredll.so $(LIB)/liblsm_WildEngineDLL.so
+
+$(LIB)/libcoredll.so: stubs/coredll/coredll.c
+$(LIB)/liblsm_WildEngineDLL.so: stubs/lsm_WildEngineDLL/lsm_WildEngineDLL.c
+$(LIB)/lib%.so:
+	mkdir -p $(LIB) && gcc -shared -fPIC -O2 -o $@ $<
+
+# Each run lays the registry stand-in into temporary stores of its own.
+test: stubs
+	dotnet build 001_TopazSettingTool/tests
+	dotnet build 002_AutoSuggestEngine/tests
+	store=$$(mktemp -d) && mkdir -p $$store/.mono/registry && cp -r stubs/registry/LocalMachine $$store/ \
+	  && cp -r stubs/registry/CurrentUser $$store/.mono/registry/ \
+	  && HOME=$$store MONO_REGISTRY_PATH=$$store $(XVFB) dotnet test --no-build 001_TopazSettingTool/tests; \
+	  status=$$?; rm -rf $$store; exit $$status
+	dotnet test --no-build 002_AutoSuggestEngine/tests
+
+run: stubs
+	dotnet build 001_TopazSettingTool
+	mkdir -p $(STORE) $(HOME)/.mono/registry
+	cp -rn stubs/registry/LocalMachine $(STORE)/
+	cp -rn stubs/registry/CurrentUser $(HOME)/.mono/registry/
+	$(XVFB) mono 001_TopazSettingTool/bin/Debug/net48/TopazSettingTool.exe
+
+example: stubs
+	dotnet build 002_AutoSuggestEngine/example
+	POCKETOUTLOOK_CONTACTS=$(CURDIR)/002_AutoSuggestEngine/example/contacts.txt \
+	  mono 002_AutoSuggestEngine/example/bin/Debug/net48/Example.exe "$(Q)"
