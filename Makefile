@@ -4,7 +4,9 @@
 export MONO_IOMAP := all
 LIB := $(CURDIR)/stubs/lib
 export LD_LIBRARY_PATH := $(LIB)$(if $(LD_LIBRARY_PATH),:$(LD_LIBRARY_PATH))
-XVFB := $(if $(DISPLAY),,xvfb-run -a)
+# Without a display, Xvfb stands in; -noreset keeps it from resetting when WinForms' first probe
+# disconnects, which would refuse the connection that follows.
+XVFB := $(if $(DISPLAY),,xvfb-run -a -s "-noreset -screen 0 1280x1024x24")
 STORE := $(or $(MONO_REGISTRY_PATH),/etc/mono/registry)
 Q ?= pi
 
@@ -21,6 +23,7 @@ $(LIB)/lib%.so:
 test: stubs
 	dotnet build 001_TopazSettingTool/tests
 	dotnet build 002_AutoSuggestEngine/tests
+	dotnet build 002_AutoSuggestEngine/example
 	store=$$(mktemp -d) && mkdir -p $$store/.mono/registry && cp -r stubs/registry/LocalMachine $$store/ \
 	  && cp -r stubs/registry/CurrentUser $$store/.mono/registry/ \
 	  && HOME=$$store MONO_REGISTRY_PATH=$$store $(XVFB) dotnet test --no-build 001_TopazSettingTool/tests; \

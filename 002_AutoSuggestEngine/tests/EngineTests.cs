@@ -5,6 +5,8 @@ using System.Linq;
 using AutoSuggestEngine;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class EngineTests
 {
     const char Wild = (char)26;
