@@ -35,7 +35,7 @@ run: stubs
 	mkdir -p $(STORE) $(HOME)/.mono/registry
 	cp -rn stubs/registry/LocalMachine $(STORE)/
 	cp -rn stubs/registry/CurrentUser $(HOME)/.mono/registry/
-	$(XVFB) mono 001_TopazSettingTool/bin/Debug/net48/TopazSettingTool.exe
+	XENVIRONMENT=$(CURDIR)/stubs/display/Xresources $(XVFB) mono 001_TopazSettingTool/bin/Debug/net48/TopazSettingTool.exe
 
 example: stubs
 	dotnet build 002_AutoSuggestEngine/example
