@@ -460,7 +460,7 @@ namespace Topaz_Setting_Tool
      /// </summary>
      private void bt3bat_Click(object sender, System.EventArgs e)
      {
-         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Services\BTAGSVC", true);
+         RegistryKey RegKey = Registry.LocalMachine.CreateSubKey(@"Services\BTAGSVC");
          RegKey.SetValue(@"PowerSave", 0, RegistryValueKind.DWord);
          bt3bat.Visible = false;
          bt3tat.Visible = true;
@@ -468,7 +468,7 @@ namespace Topaz_Setting_Tool
 
      private void bt3tat_Click(object sender, System.EventArgs e)
      {
-         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Services\BTAGSVC", true);
+         RegistryKey RegKey = Registry.LocalMachine.CreateSubKey(@"Services\BTAGSVC");
          RegKey.SetValue(@"PowerSave", 1, RegistryValueKind.DWord);
          bt3bat.Visible = true;
          bt3tat.Visible = false;
@@ -479,7 +479,7 @@ namespace Topaz_Setting_Tool
      /// </summary>
      private void bt4bat_Click(object sender, System.EventArgs e)
      {
-         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\AudioGateway", true);
+         RegistryKey RegKey = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Bluetooth\AudioGateway");
          RegKey.SetValue(@"PowerSave", 0, RegistryValueKind.DWord);
          bt4bat.Visible = false;
          bt4tat.Visible = true;
@@ -487,7 +487,7 @@ namespace Topaz_Setting_Tool
 
      private void bt4tat_Click(object sender, System.EventArgs e)
      {
-         RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\AudioGateway", true);
+         RegistryKey RegKey = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Bluetooth\AudioGateway");
          RegKey.SetValue(@"PowerSave", 1, RegistryValueKind.DWord);
          bt4bat.Visible = true;
          bt4tat.Visible = false;
@@ -558,7 +558,7 @@ namespace Topaz_Setting_Tool
      /// </summary>
      private void textBox1_TextChanged(object sender, System.EventArgs e)
      {
-         RegistryKey RegKey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Bluetooth\Settings", true);
+         RegistryKey RegKey = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Bluetooth\Settings");
          RegKey.SetValue(@"LocalName", textBox1.Text, RegistryValueKind.String);
      }
 

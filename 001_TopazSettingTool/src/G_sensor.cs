@@ -359,15 +359,15 @@ namespace Topaz_Setting_Tool
 
 		/// <summary>
 		/// Fires for every text change, so each step of the up-down writes the registry at once.
-		/// Items run 1000 down to 100 ms; a typed value that is not a number goes to SetValue as
-		/// text with DWord kind.
+		/// Items run 1000 down to 100 ms; a typed value that is not a number is not written.
 		/// </summary>
 		private void domainUpDown1_TextChanged(object sender, System.EventArgs e)
 		{         
 			// Returns quietly when the driver key is absent, so a device without it simply keeps
-			// no interval.
+			// no interval, and when the text is not a number, so the stored interval stays.
 			RegistryKey Key1 = Registry.LocalMachine.OpenSubKey(@"Drivers\BuiltIn\GSensor", true);
-			if (Key1 == null)
+			int interval;
+			if (Key1 == null || !int.TryParse(domainUpDown1.Text, out interval))
 			{
 				return;
 			}

@@ -116,7 +116,7 @@ namespace Topaz_Setting_Tool
             }
             catch (Exception)
             {
-                key = Registry.LocalMachine.OpenSubKey(@"Software\HTC\PHONE", true);
+                key = Registry.LocalMachine.CreateSubKey(@"Software\HTC\PHONE");
                 key.SetValue("FaceDownMuteRing", 0, RegistryValueKind.DWord);
                 this.bt1bat.Visible = false;
                 this.bt1tat.Visible = true;
@@ -125,14 +125,14 @@ namespace Topaz_Setting_Tool
             {
                 key = Registry.CurrentUser.OpenSubKey(@"ControlPanel\SoundCategories\RingPreview");
                 RingTime = key.GetValue("InitVol").ToString();
-                // Only 3 and 5 are recognized. For any other value neither picture is made
-                // visible, since the designer starts both hidden, and the row shows no switch.
+                // Only 3 counts as the lower ring preview volume. Every other value, including 5
+                // written by bt2tat_Click, shows the other picture.
                 if (RingTime == "3")
                 {
                     this.bt2bat.Visible = false;
                     this.bt2tat.Visible = true;
                 }
-                else if (RingTime == "5")
+                else
                 {
                     this.bt2bat.Visible = true;
                     this.bt2tat.Visible = false;
@@ -140,7 +140,7 @@ namespace Topaz_Setting_Tool
             }
             catch (Exception)
             {
-                key = Registry.CurrentUser.OpenSubKey(@"ControlPanel\SoundCategories\RingPreview",true);
+                key = Registry.CurrentUser.CreateSubKey(@"ControlPanel\SoundCategories\RingPreview");
                 key.SetValue("InitVol", 3, RegistryValueKind.DWord);
                 this.bt2bat.Visible = false;
                 this.bt2tat.Visible = true;
@@ -164,7 +164,7 @@ namespace Topaz_Setting_Tool
             }
             catch (Exception)
             {
-                key = Registry.CurrentUser.OpenSubKey(@"ControlPanel\SoundCategories\InCall", true);
+                key = Registry.CurrentUser.CreateSubKey(@"ControlPanel\SoundCategories\InCall");
                 key.SetValue("InitVol", 2, RegistryValueKind.DWord);
                 this.bt3bat.Visible = false;
                 this.bt3tat.Visible = true;
@@ -195,7 +195,7 @@ namespace Topaz_Setting_Tool
             }
             catch (Exception)
             {
-                key = Registry.LocalMachine.OpenSubKey(@"Software\HTC\PHONE\\PhoneExtendSetting", true);
+                key = Registry.LocalMachine.CreateSubKey(@"Software\HTC\PHONE\\PhoneExtendSetting");
                 key.SetValue("EndCallTime", 0, RegistryValueKind.DWord);
                 this.comboBox1.Text = "No Delay";
             }
@@ -216,7 +216,7 @@ namespace Topaz_Setting_Tool
             }
             catch (Exception)
             {
-                key = Registry.CurrentUser.OpenSubKey(@"ControlPanel\Phone", true);
+                key = Registry.CurrentUser.CreateSubKey(@"ControlPanel\Phone");
                 key.SetValue("CallHistoryMax", 65535, RegistryValueKind.DWord);
                 this.comboBox2.Text = "Maximum";
             }
@@ -394,6 +394,7 @@ namespace Topaz_Setting_Tool
             RegistryKey rkp2 = Registry.LocalMachine.OpenSubKey(@"Drivers\BuiltIn\WaveDev", true);
 
             rkp2.SetValue("VocRecPath", 0 , RegistryValueKind.DWord);
+            rkp2.Close();
 
 
             RegistryKey  rkp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft",true);
@@ -401,7 +402,7 @@ namespace Topaz_Setting_Tool
             key1.SetValue("EnableCallRecordMenuItem",0, RegistryValueKind.DWord);
             key1.SetValue("AllowInCallRecording", 0, RegistryValueKind.DWord);
             key1.Close();
-            rkp.Close();
+            rkp1.Close();
             
             this.bt4bat.Visible = false;
             this.bt4tat.Visible = true;
@@ -422,6 +423,7 @@ namespace Topaz_Setting_Tool
             RegistryKey rkp2 = Registry.LocalMachine.OpenSubKey(@"Drivers\BuiltIn\WaveDev", true);
 
             rkp2.SetValue("VocRecPath", 2, RegistryValueKind.DWord);
+            rkp2.Close();
 
 
             RegistryKey rkp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft", true);
@@ -429,7 +431,7 @@ namespace Topaz_Setting_Tool
             key1.SetValue("EnableCallRecordMenuItem", 1, RegistryValueKind.DWord);
             key1.SetValue("AllowInCallRecording", 1, RegistryValueKind.DWord);
             key1.Close();
-            rkp.Close();
+            rkp1.Close();
 
             this.bt4bat.Visible = true;
             this.bt4tat.Visible = false;

@@ -479,12 +479,11 @@ namespace Topaz_Setting_Tool
 
 		/// <summary>
 		/// The "on" image is what the user taps while charging is enabled, so this writes 0 and
-		/// switches to the off image. A missing key makes OpenSubKey return null and the SetValue
-		/// call throws, since nothing here catches it.
+		/// switches to the off image. A missing key is created.
 		/// </summary>
 		private void bt1bat_Click(object sender, EventArgs e)
 		{
-			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Drivers\\BuiltIn\\Battery", true);
+			RegistryKey registryKey = Registry.LocalMachine.CreateSubKey("Drivers\\BuiltIn\\Battery");
 			registryKey.SetValue("EnableUSBCharging", 0, RegistryValueKind.DWord);
 			this.bt1bat.Visible = false;
 			this.bt1tat.Visible = true;
@@ -495,7 +494,7 @@ namespace Topaz_Setting_Tool
 		/// </summary>
 		private void bt1tat_Click(object sender, EventArgs e)
 		{
-			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Drivers\\BuiltIn\\Battery", true);
+			RegistryKey registryKey = Registry.LocalMachine.CreateSubKey("Drivers\\BuiltIn\\Battery");
 			registryKey.SetValue("EnableUSBCharging", 1, RegistryValueKind.DWord);
 			this.bt1bat.Visible = true;
 			this.bt1tat.Visible = false;
@@ -632,22 +631,21 @@ namespace Topaz_Setting_Tool
 
 		/// <summary>
 		/// Tapping the "on" image turns the tweak off by writing 1 to DisablePowerManagement on all
-		/// six keys. The keys are opened one after another, so a missing key throws partway
-		/// through, the earlier keys stay changed and the image is not swapped.
+		/// six keys. A missing key is created, so all six are written and the image is swapped.
 		/// </summary>
 		private void bt2bat_Click(object sender, EventArgs e)
 		{
-			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\SIM_Class", true);
+			RegistryKey registryKey = Registry.LocalMachine.CreateSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\SIM_Class");
 			registryKey.SetValue("DisablePowerManagement", 1, RegistryValueKind.DWord);
-			RegistryKey registryKey2 = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\MMC_Class", true);
+			RegistryKey registryKey2 = Registry.LocalMachine.CreateSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\MMC_Class");
 			registryKey2.SetValue("DisablePowerManagement", 1, RegistryValueKind.DWord);
-			RegistryKey registryKey3 = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\NAND_Class", true);
+			RegistryKey registryKey3 = Registry.LocalMachine.CreateSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\NAND_Class");
 			registryKey3.SetValue("DisablePowerManagement", 1, RegistryValueKind.DWord);
-			RegistryKey registryKey4 = Registry.LocalMachine.OpenSubKey("Comm\\AsyncMac1\\Parms", true);
+			RegistryKey registryKey4 = Registry.LocalMachine.CreateSubKey("Comm\\AsyncMac1\\Parms");
 			registryKey4.SetValue("DisablePowerManagement", 1, RegistryValueKind.DWord);
-			RegistryKey registryKey5 = Registry.LocalMachine.OpenSubKey("Comm\\L2TP1\\Parms\\", true);
+			RegistryKey registryKey5 = Registry.LocalMachine.CreateSubKey("Comm\\L2TP1\\Parms\\");
 			registryKey5.SetValue("DisablePowerManagement", 1, RegistryValueKind.DWord);
-			RegistryKey registryKey6 = Registry.LocalMachine.OpenSubKey("Comm\\PPTP1\\Parms\\", true);
+			RegistryKey registryKey6 = Registry.LocalMachine.CreateSubKey("Comm\\PPTP1\\Parms\\");
 			registryKey6.SetValue("DisablePowerManagement", 1, RegistryValueKind.DWord);
 			// The form shows the tweak as on only while all six values read "0", which is why this
 			// handler shows the off image.
@@ -660,17 +658,17 @@ namespace Topaz_Setting_Tool
 		/// </summary>
 		private void bt2tat_Click(object sender, EventArgs e)
 		{
-			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\SIM_Class", true);
+			RegistryKey registryKey = Registry.LocalMachine.CreateSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\SIM_Class");
 			registryKey.SetValue("DisablePowerManagement", 0, RegistryValueKind.DWord);
-			RegistryKey registryKey2 = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\MMC_Class", true);
+			RegistryKey registryKey2 = Registry.LocalMachine.CreateSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\MMC_Class");
 			registryKey2.SetValue("DisablePowerManagement", 0, RegistryValueKind.DWord);
-			RegistryKey registryKey3 = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\NAND_Class", true);
+			RegistryKey registryKey3 = Registry.LocalMachine.CreateSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\NAND_Class");
 			registryKey3.SetValue("DisablePowerManagement", 0, RegistryValueKind.DWord);
-			RegistryKey registryKey4 = Registry.LocalMachine.OpenSubKey("Comm\\AsyncMac1\\Parms", true);
+			RegistryKey registryKey4 = Registry.LocalMachine.CreateSubKey("Comm\\AsyncMac1\\Parms");
 			registryKey4.SetValue("DisablePowerManagement", 0, RegistryValueKind.DWord);
-			RegistryKey registryKey5 = Registry.LocalMachine.OpenSubKey("Comm\\L2TP1\\Parms\\", true);
+			RegistryKey registryKey5 = Registry.LocalMachine.CreateSubKey("Comm\\L2TP1\\Parms\\");
 			registryKey5.SetValue("DisablePowerManagement", 0, RegistryValueKind.DWord);
-			RegistryKey registryKey6 = Registry.LocalMachine.OpenSubKey("Comm\\PPTP1\\Parms\\", true);
+			RegistryKey registryKey6 = Registry.LocalMachine.CreateSubKey("Comm\\PPTP1\\Parms\\");
 			registryKey6.SetValue("DisablePowerManagement", 0, RegistryValueKind.DWord);
 			this.bt2bat.Visible = true;
 			this.bt2tat.Visible = false;

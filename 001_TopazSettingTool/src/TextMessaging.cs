@@ -695,7 +695,7 @@ namespace Topaz_Setting_Tool
                 // Inbox\Settings, and 0 is stored so the screen starts in threaded layout. This
                 // also makes the writable open in the click handlers find the key later.
                 string khoitao = "0";
-                RegistryKey l = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
+                RegistryKey l = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Inbox\\Settings");
                 RegistryKey m = l.CreateSubKey("OEM");
                 m.SetValue("SMSInboxThreadingDisabled", khoitao, RegistryValueKind.DWord);
                 Classic.Visible = false;
@@ -742,18 +742,17 @@ namespace Topaz_Setting_Tool
             }
             catch (Exception ex)
             {
-                // A failed read of any one of the six values rewrites all six to 1. Fields read
-                // before the failure keep their values, and the rest stay null. Null is never
-                // equal to "0", so every toggle from 720 to 768 that was not read shows the on
-                // image, which matches the 1 just written.
+                // A failed read of any one of the six values writes 1 to each value that is
+                // missing and keeps the stored ones. Each field takes the value now stored, so
+                // every toggle below shows what the registry holds.
                 string khoitao = "1";
-                RegistryKey l = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Inbox\\Settings", true);
-                l.SetValue("SMSUnicode", khoitao, RegistryValueKind.DWord);
-                l.SetValue("SaveSent", khoitao, RegistryValueKind.DWord);
-                l.SetValue("ShowDateTime", khoitao, RegistryValueKind.DWord);
-                l.SetValue("ShowReplyAllEmailSK1", khoitao, RegistryValueKind.DWord);
-                l.SetValue("IndentBody", khoitao, RegistryValueKind.DWord);
-                l.SetValue("SMSNoSentMsg", khoitao, RegistryValueKind.DWord);
+                RegistryKey l = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Inbox\\Settings");
+                l.SetValue("SMSUnicode", SMSUnicode = (l.GetValue("SMSUnicode") ?? khoitao).ToString(), RegistryValueKind.DWord);
+                l.SetValue("SaveSent", SaveSent = (l.GetValue("SaveSent") ?? khoitao).ToString(), RegistryValueKind.DWord);
+                l.SetValue("ShowDateTime", ShowDateTime = (l.GetValue("ShowDateTime") ?? khoitao).ToString(), RegistryValueKind.DWord);
+                l.SetValue("ShowReplyAllEmailSK1", ShowReplyAllEmail = (l.GetValue("ShowReplyAllEmailSK1") ?? khoitao).ToString(), RegistryValueKind.DWord);
+                l.SetValue("IndentBody", IndentBody = (l.GetValue("IndentBody") ?? khoitao).ToString(), RegistryValueKind.DWord);
+                l.SetValue("SMSNoSentMsg", SMSNoSentMsg = (l.GetValue("SMSNoSentMsg") ?? khoitao).ToString(), RegistryValueKind.DWord);
             }
             // Any value other than "0", including null, shows the option as on.
             if (SMSUnicode == "0")
@@ -973,14 +972,14 @@ namespace Topaz_Setting_Tool
         private void bt7bat_Click(object sender, EventArgs e)
         {
             bt7tat.Visible = true; bt7bat.Visible = false; a = "4";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("ControlPanel\\Notifications\\{A877D65B-239C-47a7-9304-0D347F580408}", true);
+            RegistryKey k = Registry.CurrentUser.CreateSubKey("ControlPanel\\Notifications\\{A877D65B-239C-47a7-9304-0D347F580408}");
             k.SetValue("Options", a, RegistryValueKind.DWord);
         }
 
         private void bt7tat_Click(object sender, EventArgs e)
         {
             bt7tat.Visible = false; bt7bat.Visible = true; a = "5";
-            RegistryKey k = Registry.CurrentUser.OpenSubKey("ControlPanel\\Notifications\\{A877D65B-239C-47a7-9304-0D347F580408}", true);
+            RegistryKey k = Registry.CurrentUser.CreateSubKey("ControlPanel\\Notifications\\{A877D65B-239C-47a7-9304-0D347F580408}");
             k.SetValue("Options", a, RegistryValueKind.DWord);
         }
 
@@ -991,7 +990,7 @@ namespace Topaz_Setting_Tool
         private void bt8bat_Click(object sender, EventArgs e)
         {
             bt8tat.Visible = true; bt8bat.Visible = false; a = "1";
-            RegistryKey k = Registry.LocalMachine.OpenSubKey("Drivers\\BuiltIn\\RIL", true);
+            RegistryKey k = Registry.LocalMachine.CreateSubKey("Drivers\\BuiltIn\\RIL");
             k.SetValue("DisableSMSWakeUpEvent", a, RegistryValueKind.DWord);
         }
 
@@ -1001,7 +1000,7 @@ namespace Topaz_Setting_Tool
         private void bt8tat_Click(object sender, EventArgs e)
         {
             bt8tat.Visible = false; bt8bat.Visible = true; a = "0";
-            RegistryKey k = Registry.LocalMachine.OpenSubKey("Drivers\\BuiltIn\\RIL", true);
+            RegistryKey k = Registry.LocalMachine.CreateSubKey("Drivers\\BuiltIn\\RIL");
             k.SetValue("DisableSMSWakeUpEvent", a, RegistryValueKind.DWord);
         }
     }

@@ -90,6 +90,10 @@ public class ScreenTests
             Tap(form, "bt1");
             Assert.Equal(0, Get(HKLM, @"Software\HTC\PHONE", "FaceDownMuteRing"));
         }
+        HKLM.DeleteSubKeyTree(@"Software\HTC\PHONE");
+        using (PhoneSettingAdvanced form = Open<PhoneSettingAdvanced>())
+            Assert.Equal("off", State(form, "bt1"));
+        Assert.Equal(0, Get(HKLM, @"Software\HTC\PHONE", "FaceDownMuteRing"));
     }
 
     [Fact]
@@ -125,7 +129,7 @@ public class ScreenTests
     }
 
     [Fact]
-    public void TextMessagingTogglesUnicode()
+    public void TextMessagingTogglesUnicodeAndCreatesMissingKeys()
     {
         using (TextMessaging form = Open<TextMessaging>())
         {
@@ -135,23 +139,38 @@ public class ScreenTests
             Assert.Equal("off", State(form, "bt1"));
             Assert.Equal(0, Get(HKCU, @"Software\Microsoft\Inbox\Settings", "SMSUnicode"));
         }
+        string sound = @"ControlPanel\Notifications\{A877D65B-239C-47a7-9304-0D347F580408}";
+        HKCU.DeleteSubKeyTree(sound);
+        HKLM.DeleteSubKeyTree(@"Drivers\BuiltIn\RIL");
+        using (TextMessaging form = Open<TextMessaging>())
+        {
+            Assert.Equal("on", State(form, "bt7"));
+            Assert.Equal("off", State(form, "bt8"));
+            Tap(form, "bt7");
+            Tap(form, "bt8");
+        }
+        Assert.Equal(4, Get(HKCU, sound, "Options"));
+        Assert.Equal(0, Get(HKLM, @"Drivers\BuiltIn\RIL", "DisableSMSWakeUpEvent"));
     }
 
     [Fact]
-    public void TextMessagingFailedReadRewritesSixValuesAndSentNoticeIsInverted()
+    public void TextMessagingFailedReadWritesOnlyMissingValuesAndSentNoticeIsInverted()
     {
         string[] names = { "SMSUnicode", "SaveSent", "ShowDateTime", "ShowReplyAllEmailSK1", "IndentBody", "SMSNoSentMsg" };
         foreach (string name in names)
             Set(HKCU, @"Software\Microsoft\Inbox\Settings", name, 0);
         using (RegistryKey k = HKCU.OpenSubKey(@"Software\Microsoft\Inbox\Settings", true))
+        {
             k.DeleteValue("IndentBody");
+            k.DeleteValue("SMSNoSentMsg");
+        }
         using (TextMessaging form = Open<TextMessaging>())
         {
             foreach (string name in names)
-                Assert.Equal(1, Get(HKCU, @"Software\Microsoft\Inbox\Settings", name));
-            Assert.Equal("off", State(form, "bt1"));
+                Assert.Equal(name == "IndentBody" || name == "SMSNoSentMsg" ? 1 : 0, Get(HKCU, @"Software\Microsoft\Inbox\Settings", name));
+            Assert.Equal("off", State(form, "bt4"));
             Assert.Equal("on", State(form, "bt5"));
-            Assert.Equal("on", State(form, "bt6"));
+            Assert.Equal("off", State(form, "bt6"));
         }
         using (TextMessaging form = Open<TextMessaging>())
         {
@@ -162,7 +181,7 @@ public class ScreenTests
     }
 
     [Fact]
-    public void BlueToothTogglesAudioGatewayService()
+    public void BlueToothTogglesAudioGatewayServiceAndCreatesMissingKeys()
     {
         Set(HKLM, @"Services\BTAGSVC", "PowerSave", 0);
         using (BlueTooth form = Open<BlueTooth>())
@@ -171,6 +190,20 @@ public class ScreenTests
             Tap(form, "bt3");
             Assert.Equal(1, Get(HKLM, @"Services\BTAGSVC", "PowerSave"));
         }
+        HKLM.DeleteSubKeyTree(@"Services\BTAGSVC");
+        HKLM.DeleteSubKeyTree(@"Software\Microsoft\Bluetooth\AudioGateway");
+        HKCU.DeleteSubKeyTree(@"Software\Microsoft\Bluetooth\Settings");
+        using (BlueTooth form = Open<BlueTooth>())
+        {
+            Assert.Equal("off", State(form, "bt3"));
+            Assert.Equal("off", State(form, "bt4"));
+            Tap(form, "bt3");
+            Tap(form, "bt4");
+            Find<TextBox>(form, "textBox1").Text = "Topaz";
+        }
+        Assert.Equal(1, Get(HKLM, @"Services\BTAGSVC", "PowerSave"));
+        Assert.Equal(1, Get(HKLM, @"Software\Microsoft\Bluetooth\AudioGateway", "PowerSave"));
+        Assert.Equal("Topaz", Get(HKCU, @"Software\Microsoft\Bluetooth\Settings", "LocalName"));
     }
 
     [Fact]
@@ -191,7 +224,7 @@ public class ScreenTests
     }
 
     [Fact]
-    public void PowerTogglesUsbCharging()
+    public void PowerTogglesUsbChargingAndCreatesAMissingBatteryKey()
     {
         Set(HKLM, @"Drivers\BuiltIn\Battery", "EnableUSBCharging", 1);
         using (Power form = Open<Power>())
@@ -200,6 +233,13 @@ public class ScreenTests
             Tap(form, "bt1");
             Assert.Equal(0, Get(HKLM, @"Drivers\BuiltIn\Battery", "EnableUSBCharging"));
         }
+        HKLM.DeleteSubKeyTree(@"Drivers\BuiltIn\Battery");
+        using (Power form = Open<Power>())
+        {
+            Assert.Equal("off", State(form, "bt1"));
+            Tap(form, "bt1");
+        }
+        Assert.Equal(1, Get(HKLM, @"Drivers\BuiltIn\Battery", "EnableUSBCharging"));
     }
 
     [Fact]
@@ -221,17 +261,30 @@ public class ScreenTests
             Assert.Equal(0, Get(HKLM, key, "DisablePowerManagement"));
         using (Power form = Open<Power>())
             Assert.Equal("on", State(form, "bt2"));
+        HKLM.DeleteSubKeyTree(keys[4]);
+        using (Power form = Open<Power>())
+        {
+            Assert.Equal("off", State(form, "bt2"));
+            Tap(form, "bt2");
+        }
+        Assert.Equal(0, Get(HKLM, keys[4], "DisablePowerManagement"));
     }
 
     [Fact]
-    public void GSensorTogglesAutoRotation()
+    public void GSensorTogglesAutoRotationAndStoresOnlyNumericIntervals()
     {
         Set(HKCU, @"Software\HTC\HTCSENSOR\GSensor", "AutoRotation", 1);
+        Set(HKLM, @"Drivers\BuiltIn\GSensor", "PollingInterval", 500);
         using (G_sensor form = Open<G_sensor>())
         {
             Assert.Equal("on", State(form, "bt1"));
             Tap(form, "bt1");
             Assert.Equal(0, Get(HKCU, @"Software\HTC\HTCSENSOR\GSensor", "AutoRotation"));
+            DomainUpDown interval = Find<DomainUpDown>(form, "domainUpDown1");
+            Assert.Equal("500", interval.Text);
+            interval.Text = "";
+            interval.Text = "300";
+            Assert.Equal(300, Get(HKLM, @"Drivers\BuiltIn\GSensor", "PollingInterval"));
         }
     }
 

@@ -663,7 +663,8 @@ namespace AutoSuggestEngine
 		/// <returns>The backoff queries</returns>
 		private List<string> generateBackoff(string query)
 		{
-			// Each word except the last is replaced in turn by the wildcard, giving first a form
+			// Each word except the last is replaced in turn by the wildcard (its first occurrence,
+			// which is the word itself, since the earlier words are gone), giving first a form
 			// with the wildcard and then one with the gap removed. The last word alone after a
 			// wildcard is added once.
 			List<string> backoffResult = new List<string>();
@@ -679,7 +680,7 @@ namespace AutoSuggestEngine
 					word = arWords[i];
 					if (i < arWords.Length - 1)
 					{
-						query = query.Replace(word, (char)26 + "");
+						query = new Regex(Regex.Escape(word)).Replace(query, (char)26 + "", 1);
 						backoffResult.Add(query);
 
 						// Each later pass works on the already shortened query, so the backoff

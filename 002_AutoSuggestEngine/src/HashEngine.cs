@@ -86,8 +86,8 @@ namespace AutoSuggestEngine
 				}
 			}
 
-			// Write the compiled file
-			Save(filename);
+			// Write the compiled file beside the text file, with the ".hash" extension
+			Save(Path.ChangeExtension(filename, ".hash"));
 		}
 
 		/// <summary>

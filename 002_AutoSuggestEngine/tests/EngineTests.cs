@@ -11,13 +11,13 @@ public class EngineTests
 {
     const char Wild = (char)26;
 
-    /// <summary>Compiles a "score TAB text" list with HashEngine.Encode and gives the file.</summary>
+    /// <summary>Compiles a "score TAB text" list with HashEngine.Encode and gives the compiled file.</summary>
     internal static string Compile(int maxKeyLength, int maxExtractions, int maxHistory, params string[] lines)
     {
         string file = Path.GetTempFileName();
         File.WriteAllLines(file, lines);
         new HashEngine().Encode(file, null, maxKeyLength, maxExtractions, maxHistory);
-        return file;
+        return Path.ChangeExtension(file, ".hash");
     }
 
     static List<string> Texts(List<AutoMatch> matches)
@@ -28,7 +28,10 @@ public class EngineTests
     [Fact]
     public void HashEngineCompilesSavesLoadsAndAnswersPrefixAndInfix()
     {
-        string file = Compile(2, 3, 5, "100\tgood night all", "90\tgood morning", "80\tnight owl", "70\tgoodbye");
+        string[] lines = { "100\tgood night all", "90\tgood morning", "80\tnight owl", "70\tgoodbye" };
+        string file = Compile(2, 3, 5, lines);
+        // The text file (a temporary ".tmp") stays as it was beside the compiled ".hash".
+        Assert.Equal(lines, File.ReadAllLines(Path.ChangeExtension(file, ".tmp")));
         HashEngine engine = new HashEngine();
         Assert.True(engine.Initialize(file));
 

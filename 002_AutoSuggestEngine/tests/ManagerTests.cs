@@ -69,7 +69,7 @@ public class ManagerTests
     public void BackoffExtendsOnlyTheLastTypedWord()
     {
         Start();
-        Load(SourceName.BusinessCategory, "100\tat home now", "90\tsee the dog");
+        Load(SourceName.BusinessCategory, "100\tat home now", "90\tsee the dog", "80\tthe plaza", "70\tpizza place");
         DictionaryManager manager = DictionaryManager.GetInstance();
 
         Assert.Equal(new[] { "12go home" }, manager.GetMatches("go  hom", 2, 3, true, false, true, true));
@@ -77,6 +77,8 @@ public class ManagerTests
         Assert.Contains("12the cat the dog", dog);
         Assert.DoesNotContain("12the dogcat the dog", dog);
         Assert.Empty(manager.GetMatches("go hom", 2, 3, false, false, true, true));
+        // "a" is also a letter of the later words; only the word itself is backed off.
+        Assert.Equal(new[] { "12a pizza place" }, manager.GetMatches("a pizza pl", 2, 1, true, false, true, true));
     }
 
     [Fact]
