@@ -371,7 +371,7 @@ namespace Topaz_Setting_Tool
 			{
 				return;
 			}
-			Key1.SetValue("PollingInterval", domainUpDown1.Text, RegistryValueKind.DWord);
+			Key1.SetValue("PollingInterval", interval, RegistryValueKind.DWord);
 		}
  
 
