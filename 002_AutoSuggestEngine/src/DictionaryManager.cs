@@ -543,11 +543,11 @@ namespace AutoSuggestEngine
 				return backoffMatch;
 			}
 
-			string Y = query.Trim();
+			string trimmedQuery = query.Trim();
 			string suggestion;
 
 			char[] ws = { ' ' };
-			string[] typedWords = Y.Split(ws);
+			string[] typedWords = trimmedQuery.Split(ws);
 			string queryWord;
 
 			// The trailing space is checked on the untrimmed query; it means the user wants the
@@ -607,9 +607,8 @@ namespace AutoSuggestEngine
 		/// <returns>The matched word, or an empty string if none</returns>
 		private string getMatchedWordInBackoff(string substring, string backoffMatch)
 		{
-			string s = backoffMatch;
 			char[] ws = { ' ' };
-			string[] words = s.Split(ws);
+			string[] words = backoffMatch.Split(ws);
 			bool trailingSpace = false;
 
 			if (substring.EndsWith(" "))
@@ -651,8 +650,7 @@ namespace AutoSuggestEngine
 		{
 			// \s also matches tabs and newlines, but only runs of two or more are replaced, so a
 			// single tab stays as it is.
-			string ret = Regex.Replace(query, @"\s{2,}", " ");
-			return ret;
+			return Regex.Replace(query, @"\s{2,}", " ");
 		}
 
 		/// <summary>

@@ -241,12 +241,12 @@ namespace AutoSuggestEngine
                 {
                     int j = 0;
                     bool alreadyAdded = false;
-                    string a = null;
-                    string b = backoffEntries[i].Substring(2);
+                    string resultText = null;
+                    string backoffText = backoffEntries[i].Substring(2);
                     for (; j < results.Count; j++)
                     {
-                        a = results[j].Substring(2);
-                        if (a == b)
+                        resultText = results[j].Substring(2);
+                        if (resultText == backoffText)
                         {
                             alreadyAdded = true;
                         }
@@ -339,7 +339,7 @@ namespace AutoSuggestEngine
             try
             {
                 session = new OutlookSession();
-                ContactCollection contacts = (ContactCollection)session.Contacts.Items;
+                ContactCollection contacts = session.Contacts.Items;
                 for (int i = 0; i < contacts.Count; i++)
                 {
                     Contact c = contacts[i];

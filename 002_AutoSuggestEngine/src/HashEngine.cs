@@ -184,26 +184,26 @@ namespace AutoSuggestEngine
 		/// <param name="countElement">The count element.</param>
 		public void InsertElement(string strElement, int countElement)
 		{
-			AutoMatch autometch = new AutoMatch();
-			autometch.Score = countElement;
-			autometch.Text = strElement.Trim() ;
+			AutoMatch automatch = new AutoMatch();
+			automatch.Score = countElement;
+			automatch.Text = strElement.Trim() ;
 
 			// removing similar string from the dictionary
-			RemoveInDict(m_dictPrefix, autometch, autometch.Text);
+			RemoveInDict(m_dictPrefix, automatch, automatch.Text);
 			// Insert entry in position 0
-			InsertInDict(m_dictPrefix, autometch, autometch.Text);
+			InsertInDict(m_dictPrefix, automatch, automatch.Text);
 
 			// Add infix match entries
 			int nOffset = 0;
-			while ((nOffset = autometch.Text.IndexOf(' ', nOffset)) != -1)
+			while ((nOffset = automatch.Text.IndexOf(' ', nOffset)) != -1)
 			{
 				nOffset++;
-				string str = autometch.Text.Substring(nOffset);
+				string str = automatch.Text.Substring(nOffset);
 
 				// infix Dictinary removal
-				RemoveInDict(m_dictInfix, autometch, str);
+				RemoveInDict(m_dictInfix, automatch, str);
 				// Insert entry in postion 0
-				InsertInDict(m_dictInfix, autometch, str);
+				InsertInDict(m_dictInfix, automatch, str);
 			}
 		}
 

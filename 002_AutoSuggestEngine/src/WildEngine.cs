@@ -88,21 +88,19 @@ namespace AutoSuggestEngine
         }
         public List<AutoMatch> GetMatches(String strWild, uint cMaxMatches, int iScoreMin, int iScoreMax)
         {
-            uint _cMaxMatches = cMaxMatches;
-
             List<AutoMatch> resultMatches = new List<AutoMatch>();
 
             byte[] utf8strWild = Encoding.UTF8.GetBytes(strWild);
 
             // The query is sent as UTF-8 bytes with an explicit length, without a terminator. On
-            // return, _cMaxMatches holds the number of phrases actually produced.
-            IntPtr resultExtraction = DLL_WildThingExtraction(utf8strWild, (uint)utf8strWild.Length, ref _cMaxMatches, iScoreMin, iScoreMax, this.handleWildEngine);
+            // return, cMaxMatches holds the number of phrases actually produced.
+            IntPtr resultExtraction = DLL_WildThingExtraction(utf8strWild, (uint)utf8strWild.Length, ref cMaxMatches, iScoreMin, iScoreMax, this.handleWildEngine);
             if (resultExtraction != IntPtr.Zero)
             {
                 // The native result is freed whether or not it holds any match.
-                if (_cMaxMatches > 0)
+                if (cMaxMatches > 0)
                 {
-                    for (int cIndex = 0; cIndex < (long)_cMaxMatches; cIndex++)
+                    for (int cIndex = 0; cIndex < cMaxMatches; cIndex++)
                     {
                         int phraseLength = 0;
                         int phraseScore = 0;
@@ -113,7 +111,7 @@ namespace AutoSuggestEngine
                         DLL_GetWildThingPhraseAtIndex(resultExtraction, cIndex, ref phraseScore, tempPhrase);
                         AutoMatch autoMatch;
                         autoMatch.Score = phraseScore;
-                        autoMatch.Text = System.Text.Encoding.UTF8.GetString(tempPhrase, 0, phraseLength);
+                        autoMatch.Text = Encoding.UTF8.GetString(tempPhrase, 0, phraseLength);
                         resultMatches.Add(autoMatch);
                     }
                 }
