@@ -443,9 +443,9 @@ namespace Topaz_Setting_Tool
          // Settings is opened for writing. OpenSubKey on a path that does not exist yields no key,
          // which is why the creation comes first.
          RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
-         RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
+         SoftBTemp.CreateSubKey("A2DP");
          RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
-         RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
+         SoftBTemp1.CreateSubKey("Settings");
          RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
          RegKey.SetValue(@"UseJointStereo", 1, RegistryValueKind.DWord);
          bt2bat.Visible = true;
@@ -504,9 +504,9 @@ namespace Topaz_Setting_Tool
              // The same create-each-level sequence as bt2tat_Click runs before each write, so the
              // A2DP\Settings key exists when it is opened for writing.
              RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
-             RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
+             SoftBTemp.CreateSubKey("A2DP");
              RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
-             RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
+             SoftBTemp1.CreateSubKey("Settings");
              RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"BitPool", 30, RegistryValueKind.DWord);
          }
@@ -514,9 +514,9 @@ namespace Topaz_Setting_Tool
          if (comboBox1.Text == "Low")
          {
              RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
-             RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
+             SoftBTemp.CreateSubKey("A2DP");
              RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
-             RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
+             SoftBTemp1.CreateSubKey("Settings");
              RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"BitPool", 48, RegistryValueKind.DWord);
          }
@@ -524,9 +524,9 @@ namespace Topaz_Setting_Tool
          if (comboBox1.Text == "Medium")
          {
              RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
-             RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
+             SoftBTemp.CreateSubKey("A2DP");
              RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
-             RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
+             SoftBTemp1.CreateSubKey("Settings");
              RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"BitPool", 64, RegistryValueKind.DWord);
          }
@@ -534,9 +534,9 @@ namespace Topaz_Setting_Tool
          if (comboBox1.Text == "High")
          {
              RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
-             RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
+             SoftBTemp.CreateSubKey("A2DP");
              RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
-             RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
+             SoftBTemp1.CreateSubKey("Settings");
              RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"BitPool", 70, RegistryValueKind.DWord);
          }
@@ -544,9 +544,9 @@ namespace Topaz_Setting_Tool
          if (comboBox1.Text == "Very High")
          {
              RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
-             RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
+             SoftBTemp.CreateSubKey("A2DP");
              RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
-             RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
+             SoftBTemp1.CreateSubKey("Settings");
              RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"BitPool", 76, RegistryValueKind.DWord);
          }
@@ -571,9 +571,9 @@ namespace Topaz_Setting_Tool
          if (comboBox2.Text == "Default")
          {
              RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
-             RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
+             SoftBTemp.CreateSubKey("A2DP");
              RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
-             RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
+             SoftBTemp1.CreateSubKey("Settings");
              RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"SampleRate", 0, RegistryValueKind.DWord);
          }
@@ -581,9 +581,9 @@ namespace Topaz_Setting_Tool
          if (comboBox2.Text == "48000 MHZ")
          {
              RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
-             RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
+             SoftBTemp.CreateSubKey("A2DP");
              RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
-             RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
+             SoftBTemp1.CreateSubKey("Settings");
              RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"SampleRate", 48000, RegistryValueKind.DWord);
          }
@@ -591,9 +591,9 @@ namespace Topaz_Setting_Tool
          if (comboBox2.Text == "44100 MHZ")
          {
              RegistryKey SoftBTemp = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth", true);
-             RegistryKey RegKey1 = SoftBTemp.CreateSubKey("A2DP");
+             SoftBTemp.CreateSubKey("A2DP");
              RegistryKey SoftBTemp1 = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP", true);
-             RegistryKey RegKey3 = SoftBTemp1.CreateSubKey("Settings");
+             SoftBTemp1.CreateSubKey("Settings");
              RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Bluetooth\A2DP\Settings", true);
              RegKey.SetValue(@"SampleRate", 44100, RegistryValueKind.DWord);
          }

@@ -365,9 +365,8 @@ namespace Topaz_Setting_Tool
             }
             else
             {
-                string a = this.comboBox2.Text;
                 rkp = Registry.CurrentUser.OpenSubKey(@"ControlPanel\Phone", true);
-                rkp.SetValue("CallHistoryMax", a, RegistryValueKind.DWord);
+                rkp.SetValue("CallHistoryMax", this.comboBox2.Text, RegistryValueKind.DWord);
             }
         }
 

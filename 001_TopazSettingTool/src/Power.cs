@@ -11,7 +11,7 @@ namespace Topaz_Setting_Tool
 	/// every value is read from and written straight to HKEY_LOCAL_MACHINE with no separate save
 	/// step.
 	/// </summary>
-	public class Power : global::System.Windows.Forms.Form
+	public class Power : Form
 	{
 		private MainMenu mainMenu1;
 
@@ -78,14 +78,14 @@ namespace Topaz_Setting_Tool
 		public string BattResumingSuspendTimeout;
 
 		/// <summary>
-		/// Fields a, b and c hold DisablePowerManagement from the AsyncMac1, L2TP1 and PPTP1 keys,
-		/// in that order.
+		/// AsyncMac1, L2TP1 and PPTP1 hold DisablePowerManagement as text from the Parms key of the
+		/// Comm entry of the same name.
 		/// </summary>
-		public string a;
+		public string AsyncMac1;
 
-		public string b;
+		public string L2TP1;
 
-		public string c;
+		public string PPTP1;
 
 		/// <summary>
 		/// The three class fields hold DisablePowerManagement as text from the matching SDCARD
@@ -454,12 +454,12 @@ namespace Topaz_Setting_Tool
 				RegistryKey registryKey3 = Registry.LocalMachine.OpenSubKey("Drivers\\SDCARD\\ClientDrivers\\Class\\NAND_Class");
 				this.NAND_Class = registryKey3.GetValue("DisablePowerManagement").ToString();
 				RegistryKey registryKey4 = Registry.LocalMachine.OpenSubKey("Comm\\AsyncMac1\\Parms");
-				this.a = registryKey4.GetValue("DisablePowerManagement").ToString();
+				this.AsyncMac1 = registryKey4.GetValue("DisablePowerManagement").ToString();
 				RegistryKey registryKey5 = Registry.LocalMachine.OpenSubKey("Comm\\L2TP1\\Parms\\");
-				this.b = registryKey5.GetValue("DisablePowerManagement").ToString();
+				this.L2TP1 = registryKey5.GetValue("DisablePowerManagement").ToString();
 				RegistryKey registryKey6 = Registry.LocalMachine.OpenSubKey("Comm\\PPTP1\\Parms\\");
-				this.c = registryKey6.GetValue("DisablePowerManagement").ToString();
-				if (this.SIM_Class == "0" && this.MMC_Class == "0" && this.NAND_Class == "0" && this.a == "0" && this.b == "0" && this.c == "0")
+				this.PPTP1 = registryKey6.GetValue("DisablePowerManagement").ToString();
+				if (this.SIM_Class == "0" && this.MMC_Class == "0" && this.NAND_Class == "0" && this.AsyncMac1 == "0" && this.L2TP1 == "0" && this.PPTP1 == "0")
 				{
 					this.bt2bat.Visible = true;
 					this.bt2tat.Visible = false;

@@ -81,7 +81,7 @@ namespace Topaz_Setting_Tool
         public string Sound;
         public string SMSInboxThreadingDisabled;
         /// <summary>
-        /// This field is never assigned in the code shown.
+        /// This field is never assigned.
         /// </summary>
         public string SocuaSMSInboxThreadingDisabled;
         public string DisableSMSWakeUpEvent;
@@ -709,8 +709,8 @@ namespace Topaz_Setting_Tool
             }
             catch (Exception ex)
             {
-                // The read of the sound option failed. The off image is set here, but the check at
-                // 780 runs afterwards and decides what is finally shown.
+                // The read of the sound option failed. The off image is set here, but the check
+                // below runs afterwards and decides what is finally shown.
                 bt7bat.Visible = false;
                 bt7tat.Visible = true;
             }
@@ -723,7 +723,7 @@ namespace Topaz_Setting_Tool
             catch (Exception ex)
             {
                 // The RIL key or value could not be read. The off image is shown, which agrees
-                // with the result at 790 for a null value.
+                // with the check below for a null value.
                 bt8bat.Visible = false;
                 bt8tat.Visible = true;
             }
