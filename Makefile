@@ -21,23 +21,23 @@ $(LIB)/lib%.so:
 
 # Each run lays the registry stand-in into temporary stores of its own.
 test: stubs
-	dotnet build 001_TopazSettingTool/tests
-	dotnet build 002_AutoSuggestEngine/tests
-	dotnet build 002_AutoSuggestEngine/example
+	dotnet build TopazSettingTool/tests
+	dotnet build AutoSuggestEngine/tests
+	dotnet build AutoSuggestEngine/example
 	store=$$(mktemp -d) && mkdir -p $$store/.mono/registry && cp -r stubs/registry/LocalMachine $$store/ \
 	  && cp -r stubs/registry/CurrentUser $$store/.mono/registry/ \
-	  && HOME=$$store MONO_REGISTRY_PATH=$$store $(XVFB) dotnet test --no-build 001_TopazSettingTool/tests; \
+	  && HOME=$$store MONO_REGISTRY_PATH=$$store $(XVFB) dotnet test --no-build TopazSettingTool/tests; \
 	  status=$$?; rm -rf $$store; exit $$status
-	dotnet test --no-build 002_AutoSuggestEngine/tests
+	dotnet test --no-build AutoSuggestEngine/tests
 
 run: stubs
-	dotnet build 001_TopazSettingTool
+	dotnet build TopazSettingTool
 	mkdir -p $(STORE) $(HOME)/.mono/registry
 	cp -rn stubs/registry/LocalMachine $(STORE)/
 	cp -rn stubs/registry/CurrentUser $(HOME)/.mono/registry/
-	XENVIRONMENT=$(CURDIR)/stubs/display/Xresources $(XVFB) mono 001_TopazSettingTool/bin/Debug/net48/TopazSettingTool.exe
+	XENVIRONMENT=$(CURDIR)/stubs/display/Xresources $(XVFB) mono TopazSettingTool/bin/Debug/net48/TopazSettingTool.exe
 
 example: stubs
-	dotnet build 002_AutoSuggestEngine/example
-	POCKETOUTLOOK_CONTACTS=$(CURDIR)/002_AutoSuggestEngine/example/contacts.txt \
-	  mono 002_AutoSuggestEngine/example/bin/Debug/net48/Example.exe "$(Q)"
+	dotnet build AutoSuggestEngine/example
+	POCKETOUTLOOK_CONTACTS=$(CURDIR)/AutoSuggestEngine/example/contacts.txt \
+	  mono AutoSuggestEngine/example/bin/Debug/net48/Example.exe "$(Q)"
